@@ -1,0 +1,4409 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO.Ports;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using b;
+using control_comm;
+using control_lib;
+using NativeLayouts;
+using TALDEZA.QSysControl;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Each of these statics has one fixed address per process, and native code reaches them
+	/// through pointers, so moving or re-typing one changes what the native side sees.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static a.ho ExitLockA;
+
+	[FixedAddressValueType]
+	internal static a.ho ExitLockB;
+
+	[FixedAddressValueType]
+	internal static a.fx CriticalSectionState;
+
+	[FixedAddressValueType]
+	internal static a.ho ExitLockC;
+
+	[FixedAddressValueType]
+	internal static int ExitHandlerRunCount;
+
+	[FixedAddressValueType]
+	internal static Progress ProgressOne;
+
+	[FixedAddressValueType]
+	internal static Progress ProgressTwo;
+
+	[FixedAddressValueType]
+	internal static int ExitRegisterCount;
+
+	[FixedAddressValueType]
+	internal static bool IsNativeStartupDone;
+
+	[FixedAddressValueType]
+	internal static Progress ProgressThree;
+
+	[FixedAddressValueType]
+	internal static Progress ProgressFour;
+
+	/// <summary>
+	/// The exit-list pointers hold EncodePointer results and must be decoded before use.
+	/// </summary>
+	[FixedAddressValueType]
+	internal unsafe static delegate*<void>* __onexitend_app_domain;
+
+	[FixedAddressValueType]
+	internal unsafe static void* ThreadValueHandle;
+
+	[FixedAddressValueType]
+	internal static int ThreadDepth;
+
+	/// <summary>
+	/// The capacity is counted in entries, not bytes. 32 entries of 8 bytes fill the 256-byte block
+	/// allocated at init.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static ulong __exit_list_size_app_domain;
+
+	[FixedAddressValueType]
+	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+
+	[DllImport("KERNEL32.dll", EntryPoint = "DecodePointer", ExactSpelling = false, CharSet = CharSet.Unicode, SetLastError = false, PreserveSig = true, CallingConvention = CallingConvention.StdCall, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	[SecurityCritical]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	public static extern unsafe void* DecodePointer(void* _Ptr);
+
+	[DllImport("KERNEL32.dll", EntryPoint = "EncodePointer", ExactSpelling = false, CharSet = CharSet.Unicode, SetLastError = false, PreserveSig = true, CallingConvention = CallingConvention.StdCall, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SecurityCritical]
+	public static extern unsafe void* EncodePointer(void* _Ptr);
+
+	/// <summary>
+	/// The empty entry points resolve to native functions linked into this mixed module, not to a
+	/// named DLL export.
+	/// </summary>
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern void _invalid_parameter_noinfo_noreturn();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static extern bool ServeResponse(response_server_t* server, stream_abc* stream, response_abc* response);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern stream_abc* CreateStreamWithEom(socket_abc* socket, ascii_eom_e eom);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern stream_abc* CreateStream(socket_abc* socket);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern command_abc* GetCommandFromStream(stream_abc* stream);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern stream_abc* GetStreamFromSocket(socket_abc* socket);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern stream_abc* OpenStreamWithEom(socket_abc* socket, ascii_eom_e eom);
+
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern int __CxxQueryExceptionSize();
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	internal unsafe static extern void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
+
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern int __CxxDetectRethrow(void* exceptionPointers);
+
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void __CxxUnregisterExceptionObject(void* storage, int rethrow);
+
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* buildObject);
+
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern int _purecall();
+
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void __ExceptionPtrDestroy(void* exceptionPtr);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void delete(void* block, ulong size);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void delete(void* block);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void __std_exception_copy(__std_exception_data* source, __std_exception_data* destination);
+
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void ReportNativeErrorA(sbyte* message);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	internal unsafe static extern void ReportNativeErrorB(sbyte* message);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	internal static extern void ReportNativeErrorC();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	internal unsafe static extern void __ExceptionPtrCopy(void* destination, void* source);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void* @new(ulong size);
+
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void* memmove(void* destination, void* source, ulong count);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void ZeroMemoryBlock(void* block, ulong size);
+
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void __std_exception_destroy(__std_exception_data* data);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern command_abc* ProcessEngineCommand(engine_t* engine, response_abc* response, [MarshalAs(UnmanagedType.U1)] bool flag1, [MarshalAs(UnmanagedType.U1)] bool flag2, [MarshalAs(UnmanagedType.U1)] bool flag3, [MarshalAs(UnmanagedType.U1)] bool flag4, [MarshalAs(UnmanagedType.U1)] bool flag5, [MarshalAs(UnmanagedType.U1)] bool flag6, [MarshalAs(UnmanagedType.U1)] bool flag7);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern response_abc* GetResponseFromStream(stream_abc* stream);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void HandleCommand(command_server_t* server, stream_abc* stream, command_abc* command, response_abc* response);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative001(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative002(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative003(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative004(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative005(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void EngineSetCallback(engine_t* engine, nc* callback);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern engine_t* CreateEngine(engine_args_t* args, operative_factory_t* factory, shared_memory_if* sharedMemory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative008(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative009(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative010(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative011(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative012(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative013(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative014(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void EngineSetCallbackB(engine_t* engine, nc* callback);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern control_lib.schedule.schedule_engine_t* GetScheduleEngine(engine_t* engine);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative017(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative018(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative019(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative020(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative021(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative022(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative023(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative024(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative025(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative026(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative027(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative028(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative029(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative030(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative031(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative032(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative033(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative034(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative035(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative036(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative037(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative038(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative039(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative040(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative041(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative042(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern operative_factory_t* CreateOperativeFactory();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineSetCallbackC(engine_t* engine, nc* callback);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative045(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void EngineSetCallbackD(engine_t* engine, nc* callback);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative047(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative048(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative049(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative050(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative051(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative052(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative053(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative054(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative055(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative056(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineStart(engine_t* engine);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void EngineSetCallbackE(engine_t* engine, nc* callback);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void DestroyEngine(engine_t* engine);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineCallA(engine_t* engine);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void EngineCallB(engine_t* engine);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void SetRedundancyState(engine_t* engine, redundancy_state_e state);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative063(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative064(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative065(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative066(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative067(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative068(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative069(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative070(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative071(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative072(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative073(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative074(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative075(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative076(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative077(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative078(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative079(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative080(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative081(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative082(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative083(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineSetCallbackF(engine_t* engine, nc* callback);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative085(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative086(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative087(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative088(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative089(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern command_handler_login_t* CreateLoginHandler(engine_t* engine);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative091(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative092(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative093(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative094(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative095(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative096(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative097(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative098(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative099(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative100(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative101(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative102(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative103(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative104(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative105(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative106(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative107(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative108(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative109(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative110(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative111(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative112(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative113(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative114(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative115(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative116(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative117(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative118(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative119(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineSetCallbackG(engine_t* engine, nc* callback);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative121(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineSetCallbackH(engine_t* engine, nc* callback);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative123(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative124(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative125(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative126(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative127(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative128(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative129(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative130(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative131(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative132(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative133(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative134(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative135(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative136(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative137(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative138(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative139(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative140(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative141(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative142(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative143(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative144(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative145(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative146(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative147(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative148(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative149(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative150(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineSetCallbackI(engine_t* engine, nc* callback);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative152(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative153(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative154(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative155(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative156(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative157(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative158(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative159(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative160(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative161(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative162(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative163(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative164(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative165(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative166(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative167(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative168(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative169(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative170(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative171(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative172(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative173(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative174(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative175(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative176(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative177(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineCallC(engine_t* engine);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative179(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative180(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative181(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative182(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative183(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative184(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineSetCallbackJ(engine_t* engine, nc* callback);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative186(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative187(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void EngineSetNamedCallback(engine_t* engine, sbyte* name, int length, nc* callback);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative189(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative190(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative191(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative192(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative193(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative194(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative195(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative196(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative197(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative198(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative199(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative200(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative201(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative202(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative203(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative204(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative205(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative206(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative207(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern uci_handler_login_t* CreateUciLoginHandler(engine_t* engine);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative209(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative210(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative211(operative_factory_t* factory);
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void RegisterOperative212(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void RegisterOperative213(operative_factory_t* factory);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void ResetInitState();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal static extern int GetInitState();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	internal unsafe static extern void EnterCriticalSection(_RTL_CRITICAL_SECTION* section);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int WideCharToMultiByte(uint codePage, uint flags, char* wideText, int wideLength, sbyte* multiByteText, int multiByteLength, sbyte* defaultChar, int* usedDefaultChar);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int MultiByteToWideChar(uint codePage, uint flags, sbyte* multiByteText, int multiByteLength, char* wideText, int wideLength);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern void* _getFiberPtrId();
+
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern void _cexit();
+
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern void Sleep(uint milliseconds);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void abort();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	internal static extern void __security_init_cookie();
+
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
+
+	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern void terminate();
+
+	internal unsafe static void DestroyExceptionPtr(exception_ptr* self)
+	{
+		// Releases the native exception pointer's reference. The struct must not be used
+		// afterwards.
+		__ExceptionPtrDestroy(self);
+	}
+
+	[SpecialName]
+	internal unsafe static exception_ptr* CopyExceptionPtr(exception_ptr* self, exception_ptr* other)
+	{
+		__ExceptionPtrCopy(self, other);
+		return self;
+	}
+
+	internal unsafe static void* @new(ulong size, void* where)
+	{
+		// Placement new does not allocate. It returns the caller's storage unchanged.
+		return where;
+	}
+
+	internal unsafe static sbyte* CopyChars(sbyte* first1, sbyte* first2, ulong count)
+	{
+		// A zero count skips memmove and returns the destination unchanged, matching memmove's
+		// return of its first argument.
+		sbyte* result = ((count != 0L) ? (sbyte*)memmove(first1, first2, count) : first1);
+		return result;
+	}
+
+	internal unsafe static void AssignChar(sbyte* left, sbyte* right)
+	{
+		*left = *right;
+	}
+
+	[SpecialName]
+	internal unsafe static _Container_base12* ResetContainerBase(_Container_base12* self, _Container_base12* other)
+	{
+		*(long*)self = 0L;
+		// The other object is ignored. The copy always starts with its owner slot cleared, so it
+		// is not tied to the source's owner.
+		return self;
+	}
+
+	internal unsafe static void AdoptParent(_Iterator_base12* self, _Container_base12* parent)
+	{
+		// A null parent leaves the iterator unchanged. Otherwise it copies the parent's first
+		// 8-byte field.
+		if (parent != null)
+		{
+			*(long*)self = *(long*)parent;
+		}
+	}
+
+	[SpecialName]
+	internal unsafe static cb* CopyAllocatorCb(cb* self, cb* other)
+	{
+		return self;
+	}
+
+	internal unsafe static void SocketReleaseStub(socket_abc* self)
+	{
+	}
+
+	internal unsafe static void SocketOptionStub(socket_abc* self, sockopt_e option)
+	{
+	}
+
+	internal unsafe static string GetSocketDescription(BaseSocket* self)
+	{
+		// Always returns an empty description.
+		return "";
+	}
+
+	[SpecialName]
+	internal unsafe static cl* CopyAllocatorCl(cl* self, cl* other)
+	{
+		return self;
+	}
+
+	internal unsafe static void ResponseStubA(response_abc* self)
+	{
+	}
+
+	internal unsafe static void ResponseStubB(response_abc* self)
+	{
+	}
+
+	internal unsafe static void ResponseStubC(response_abc* self)
+	{
+	}
+
+	internal unsafe static void ResponseStubD(response_abc* self)
+	{
+	}
+
+	internal unsafe static void ResponseOptionStub(response_abc* self, sockopt_e option)
+	{
+	}
+
+	/// <summary>
+	/// Serves responses one after another. The loop has no exit condition, so this call returns
+	/// only by exception.
+	/// </summary>
+	internal unsafe static void RunResponseServer(response_server_t* self, stream_abc* stream, response_abc* concrete)
+	{
+		while (true)
+		{
+			ServeResponse(self, stream, concrete);
+		}
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeClientHandle(cm* self)
+	{
+		// Each managed object held by native code is stored as a GCHandle in the first 8 bytes of
+		// the native struct. Freeing the handle and zeroing the slot must happen together, so a
+		// second free sees 0 and not a stale handle.
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void FreeCommErrorHandle(co* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static void DestroyStringStub(du* self)
+	{
+	}
+
+	internal unsafe static void DestroyExceptionStub(dy* self)
+	{
+	}
+
+	internal unsafe static void DestroyVectorBaseStub(ed* self)
+	{
+	}
+
+	internal unsafe static void DestroyBufferStub(ed._Bxty* self)
+	{
+	}
+
+	internal unsafe static ef* SelectAllocator(ef* self, ef* other, _Nil tag)
+	{
+		return other;
+	}
+
+	internal unsafe static ef* GetStringAllocator(du* self)
+	{
+		return (ef*)self;
+	}
+
+	internal unsafe static ef* GetStringAllocatorAlt(du* self)
+	{
+		return (ef*)self;
+	}
+
+	internal unsafe static ec* GetStreamContainer(dt* self)
+	{
+		return (ec*)self;
+	}
+
+	internal unsafe static ef* GetExceptionAllocator(dy* self)
+	{
+		return (ef*)self;
+	}
+
+	internal unsafe static ef* GetExceptionAllocatorAlt(dy* self)
+	{
+		return (ef*)self;
+	}
+
+	internal unsafe static es* CopyAllocatorEs(es* self, es* allocator)
+	{
+		return self;
+	}
+
+	internal unsafe static void DeallocateChars(ef* self, sbyte* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 1uL);
+	}
+
+	internal unsafe static ed._Bxty* GetStringBuffer(du* self)
+	{
+		return (ed._Bxty*)self;
+	}
+
+	internal unsafe static ed* GetStringValue(du* self)
+	{
+		return (ed*)self;
+	}
+
+	internal unsafe static ed* GetStringValueAlt(du* self)
+	{
+		return (ed*)self;
+	}
+
+	internal unsafe static ec* GetStringStreamContainer(dx* self)
+	{
+		return (ec*)self;
+	}
+
+	internal unsafe static ed* GetExceptionValue(dy* self)
+	{
+		return (ed*)self;
+	}
+
+	internal unsafe static ed* GetExceptionValueAlt(dy* self)
+	{
+		return (ed*)self;
+	}
+
+	internal unsafe static ulong GetMaxSizeCc(cc* self)
+	{
+		// One below ulong.MaxValue, leaving room for a terminating byte in a 1-byte-element
+		// buffer.
+		return 18446744073709551614uL;
+	}
+
+	[SpecialName]
+	internal unsafe static et* CopyAllocatorEt(et* self, et* other)
+	{
+		return self;
+	}
+
+	internal unsafe static void DeallocateCharsEs(es* self, sbyte* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 1uL);
+	}
+
+	[SpecialName]
+	internal unsafe static es* AssignAllocatorEs(es* self, es* other)
+	{
+		return self;
+	}
+
+	internal unsafe static ulong GetMaxSizeEf(ef* self, _Nil tag)
+	{
+		return ulong.MaxValue;
+	}
+
+	internal unsafe static sbyte* AllocateChars(ef* self, ulong count)
+	{
+		// The final argument to AllocateBlock is true for every allocator in this file. Element
+		// size 1 means count equals bytes.
+		return (sbyte*)AllocateBlock(count, 1uL, true);
+	}
+
+	internal unsafe static ulong GetMaxSizeEs(es* allocator)
+	{
+		return ulong.MaxValue;
+	}
+
+	internal unsafe static sbyte* AllocateCharsEs(es* self, ulong count)
+	{
+		return (sbyte*)AllocateBlock(count, 1uL, true);
+	}
+
+	internal unsafe static ulong GetMaxSizeEsAlt(es* self)
+	{
+		return ulong.MaxValue;
+	}
+
+	internal unsafe static ef* PassAllocatorEf(ef* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static ef* ConvertAllocator(ef* self, es* other)
+	{
+		return self;
+	}
+
+	internal unsafe static char* PassCharPointer(char* ptr)
+	{
+		return ptr;
+	}
+
+	internal unsafe static sbyte** PassBytePointerPointer(sbyte** value)
+	{
+		return value;
+	}
+
+	internal unsafe static void DestroyPointerEf(ef* self, sbyte** ptr)
+	{
+	}
+
+	internal unsafe static sbyte* PassBytePointer(sbyte* ptr)
+	{
+		return ptr;
+	}
+
+	internal unsafe static void ConstructPointerEf(ef* self, sbyte** ptr, sbyte** source)
+	{
+		// Placement-style construction copies the 8-byte pointer only when the target slot is not
+		// null.
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static ef* SelectAllocatorEf(ef* self)
+	{
+		return self;
+	}
+
+	internal unsafe static es* SelectAllocatorEs(es* self)
+	{
+		return self;
+	}
+
+	internal unsafe static ed._Bxty* PassBuffer(ed._Bxty* self)
+	{
+		return self;
+	}
+
+	internal unsafe static ef* PassAllocatorEfAlt(ef* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static es* PassAllocatorEs(es* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void DestroyPointerEs(es* allocator, sbyte** ptr)
+	{
+	}
+
+	internal unsafe static sbyte** PassBytePointerPointerAlt(sbyte** arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void ConstructPointerEs(es* allocator, sbyte** ptr, sbyte** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static ef* CopyAllocatorEfPair(ef* self, ef* other)
+	{
+		return self;
+	}
+
+	internal unsafe static void DestroyPointerEsAlt(es* self, sbyte** ptr)
+	{
+	}
+
+	internal unsafe static void ConstructPointerEsAlt(es* self, sbyte** ptr, sbyte** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	/// <summary>
+	/// Handles commands in an endless loop. Control leaves only through an exception thrown from
+	/// HandleCommand.
+	/// </summary>
+	internal unsafe static void RunCommandServer(command_server_t* self, stream_abc* stream, command_abc* concrete, response_abc* response)
+	{
+		while (true)
+		{
+			HandleCommand(self, stream, concrete, response);
+		}
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeLockHandle(ib* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[SpecialName]
+	internal unsafe static ib* CopyLockHandle(ib* self, ib* other)
+	{
+		// Copying allocates a new handle to the same target instead of sharing the handle value.
+		// Each copy must be freed on its own.
+		IntPtr ptr = new IntPtr(*(long*)other);
+		GCHandle handle = (GCHandle)ptr;
+		IntPtr copy = (IntPtr)GCHandle.Alloc(handle.Target);
+		*(long*)self = copy.ToInt64();
+		return self;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeNetworkStreamHandle(ic* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[SpecialName]
+	internal unsafe static ic* CopyNetworkStreamHandle(ic* self, ic* other)
+	{
+		IntPtr ptr = new IntPtr(*(long*)other);
+		GCHandle handle = (GCHandle)ptr;
+		IntPtr copy = (IntPtr)GCHandle.Alloc(handle.Target);
+		*(long*)self = copy.ToInt64();
+		return self;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeTcpClientHandle(ie* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[SpecialName]
+	internal unsafe static ie* CopyTcpClientHandle(ie* self, ie* other)
+	{
+		IntPtr ptr = new IntPtr(*(long*)other);
+		GCHandle handle = (GCHandle)ptr;
+		IntPtr copy = (IntPtr)GCHandle.Alloc(handle.Target);
+		*(long*)self = copy.ToInt64();
+		return self;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeCallbackInfoHandle(ig* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[SpecialName]
+	internal unsafe static ig* CopyCallbackInfoHandle(ig* self, ig* other)
+	{
+		IntPtr ptr = new IntPtr(*(long*)other);
+		GCHandle handle = (GCHandle)ptr;
+		IntPtr copy = (IntPtr)GCHandle.Alloc(handle.Target);
+		*(long*)self = copy.ToInt64();
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static co* CopyCommErrorHandle(co* self, co* other)
+	{
+		IntPtr ptr = new IntPtr(*(long*)other);
+		GCHandle handle = (GCHandle)ptr;
+		IntPtr copy = (IntPtr)GCHandle.Alloc(handle.Target);
+		*(long*)self = copy.ToInt64();
+		return self;
+	}
+
+	internal unsafe static char* wmemmove(char* destination, char* source, ulong count)
+	{
+		// count is in UTF-16 characters, so the byte count passed to memmove is count * 2. For
+		// example, 5 characters move 10 bytes.
+		return (char*)memmove(destination, source, count * 2);
+	}
+
+	internal unsafe static void delete(void* block, void* where)
+	{
+	}
+
+	internal unsafe static char* CopyWideChars(char* first1, char* first2, ulong count)
+	{
+		// Zero characters skip the call. Otherwise the length is doubled into bytes, as in
+		// wmemmove.
+		char* result = ((count != 0L) ? ((char*)memmove(first1, first2, count * 2)) : first1);
+		return result;
+	}
+
+	internal unsafe static void AssignWideChar(char* left, char* right)
+	{
+		*(short*)left = *(short*)right;
+	}
+
+	internal unsafe static void OrphanAllStub(_Container_base0* self)
+	{
+	}
+
+	internal unsafe static void AdoptStub(_Iterator_base0* self, void* parent)
+	{
+	}
+
+	internal unsafe static _Container_base0* GetContainerStub(_Iterator_base0* self)
+	{
+		return null;
+	}
+
+	internal unsafe static void EnterSection(critical_section_t* self)
+	{
+		// The section struct is passed as the Win32 critical section it wraps. The caller must
+		// leave it on the same thread.
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)self);
+	}
+
+	[SpecialName]
+	internal unsafe static critical_section_capture_t* CaptureSection(critical_section_capture_t* self, critical_section_capture_t* capture)
+	{
+		// The capture copies the section pointer into self and then enters it. The matching leave
+		// must use the same pointer.
+		long num = *(long*)capture;
+		*(long*)self = num;
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)num);
+		return self;
+	}
+
+	/// <summary>
+	/// The order of calls is the order in which functions are registered with the factory. If the
+	/// factory keeps registration order or lets later entries replace earlier ones, reordering
+	/// changes the outcome.
+	/// </summary>
+	internal unsafe static void RegisterOperativeGroupA(operative_factory_t* factory)
+	{
+		RegisterOperative132(factory);
+		RegisterOperative108(factory);
+		RegisterOperative205(factory);
+		RegisterOperative011(factory);
+		RegisterOperative210(factory);
+		RegisterOperative048(factory);
+		RegisterOperative177(factory);
+		RegisterOperative187(factory);
+		RegisterOperative054(factory);
+		RegisterOperative170(factory);
+		RegisterOperative192(factory);
+		RegisterOperative213(factory);
+		RegisterOperative201(factory);
+		RegisterOperative025(factory);
+		RegisterOperative164(factory);
+		RegisterOperative162(factory);
+		RegisterOperative165(factory);
+		RegisterOperative111(factory);
+		RegisterOperative087(factory);
+		RegisterOperative028(factory);
+		RegisterOperative138(factory);
+		RegisterOperative196(factory);
+		RegisterOperative022(factory);
+		RegisterOperative193(factory);
+		RegisterOperative168(factory);
+		RegisterOperative083(factory);
+		RegisterOperative002(factory);
+		RegisterOperative049(factory);
+		RegisterOperative037(factory);
+		RegisterOperative036(factory);
+		RegisterOperative182(factory);
+		RegisterOperative172(factory);
+		RegisterOperative134(factory);
+		RegisterOperative130(factory);
+		RegisterOperative069(factory);
+		RegisterOperative086(factory);
+		RegisterOperative174(factory);
+		RegisterOperative163(factory);
+		RegisterOperative116(factory);
+		RegisterOperative014(factory);
+		RegisterOperative123(factory);
+		RegisterOperative019(factory);
+		RegisterOperative127(factory);
+		RegisterOperative166(factory);
+		RegisterOperative067(factory);
+		RegisterOperative206(factory);
+		RegisterOperative112(factory);
+		RegisterOperative024(factory);
+		RegisterOperative152(factory);
+		RegisterOperative088(factory);
+		RegisterOperative203(factory);
+	}
+
+	internal unsafe static void RegisterOperativeGroupB(operative_factory_t* factory)
+	{
+		RegisterOperative186(factory);
+	}
+
+	internal unsafe static void RegisterOperativeGroupC(operative_factory_t* factory)
+	{
+		RegisterOperative018(factory);
+		RegisterOperative117(factory);
+		RegisterOperative143(factory);
+		RegisterOperative198(factory);
+		RegisterOperative142(factory);
+		RegisterOperative101(factory);
+		RegisterOperative137(factory);
+		RegisterOperative211(factory);
+		RegisterOperative200(factory);
+		RegisterOperative154(factory);
+		RegisterOperative161(factory);
+		RegisterOperative020(factory);
+		RegisterOperative041(factory);
+		RegisterOperative073(factory);
+		RegisterOperative050(factory);
+		RegisterOperative129(factory);
+		RegisterOperative065(factory);
+		RegisterOperative098(factory);
+		RegisterOperative042(factory);
+		RegisterOperative071(factory);
+		RegisterOperative029(factory);
+		RegisterOperative053(factory);
+		RegisterOperative115(factory);
+		RegisterOperative128(factory);
+		RegisterOperative109(factory);
+		RegisterOperative032(factory);
+		RegisterOperative081(factory);
+		RegisterOperative009(factory);
+		RegisterOperative209(factory);
+		RegisterOperative167(factory);
+		RegisterOperative063(factory);
+		RegisterOperative004(factory);
+		RegisterOperative031(factory);
+		RegisterOperative010(factory);
+		RegisterOperative045(factory);
+		RegisterOperative102(factory);
+		RegisterOperative113(factory);
+		RegisterOperative195(factory);
+		RegisterOperative075(factory);
+		RegisterOperative131(factory);
+		RegisterOperative197(factory);
+		RegisterOperative146(factory);
+		RegisterOperative189(factory);
+		RegisterOperative147(factory);
+		RegisterOperative008(factory);
+		RegisterOperative169(factory);
+		RegisterOperative079(factory);
+		RegisterOperative021(factory);
+		RegisterOperative085(factory);
+		RegisterOperative204(factory);
+		RegisterOperative140(factory);
+		RegisterOperative023(factory);
+		RegisterOperative148(factory);
+		RegisterOperative171(factory);
+		RegisterOperative179(factory);
+		RegisterOperative093(factory);
+		RegisterOperative035(factory);
+		RegisterOperative082(factory);
+		RegisterOperative076(factory);
+		RegisterOperative080(factory);
+		RegisterOperative056(factory);
+		RegisterOperative064(factory);
+		RegisterOperative066(factory);
+		RegisterOperative135(factory);
+		RegisterOperative184(factory);
+		RegisterOperative157(factory);
+		RegisterOperative089(factory);
+		RegisterOperative074(factory);
+		RegisterOperative159(factory);
+		RegisterOperative103(factory);
+		RegisterOperative040(factory);
+		RegisterOperative181(factory);
+		RegisterOperative068(factory);
+		RegisterOperative145(factory);
+		RegisterOperative106(factory);
+		RegisterOperative030(factory);
+		RegisterOperative104(factory);
+		RegisterOperative194(factory);
+		RegisterOperative072(factory);
+		RegisterOperative119(factory);
+		RegisterOperative005(factory);
+		RegisterOperative055(factory);
+		RegisterOperative038(factory);
+		RegisterOperative153(factory);
+		RegisterOperative078(factory);
+		RegisterOperative094(factory);
+		RegisterOperative100(factory);
+		RegisterOperative144(factory);
+	}
+
+	internal unsafe static void RegisterOperativeGroupD(operative_factory_t* factory)
+	{
+		RegisterOperative070(factory);
+		RegisterOperative026(factory);
+		RegisterOperative176(factory);
+		RegisterOperative001(factory);
+		RegisterOperative105(factory);
+		RegisterOperative155(factory);
+		RegisterOperative125(factory);
+		RegisterOperative118(factory);
+		RegisterOperative110(factory);
+		RegisterOperative124(factory);
+		RegisterOperative097(factory);
+	}
+
+	internal unsafe static void RegisterOperativeGroupE(operative_factory_t* factory)
+	{
+		RegisterOperative191(factory);
+		RegisterOperative207(factory);
+		RegisterOperative017(factory);
+		RegisterOperative114(factory);
+		RegisterOperative027(factory);
+		RegisterOperative175(factory);
+		RegisterOperative149(factory);
+		RegisterOperative136(factory);
+		RegisterOperative099(factory);
+		RegisterOperative003(factory);
+		RegisterOperative156(factory);
+		RegisterOperative092(factory);
+		RegisterOperative091(factory);
+		RegisterOperative121(factory);
+	}
+
+	/// <summary>
+	/// This group registers nothing.
+	/// </summary>
+	internal unsafe static void RegisterOperativeGroupF(operative_factory_t* factory)
+	{
+	}
+
+	internal unsafe static void RegisterOperativeGroupG(operative_factory_t* factory)
+	{
+		RegisterOperative158(factory);
+	}
+
+	internal unsafe static void RegisterOperativeGroupH(operative_factory_t* factory)
+	{
+		RegisterOperative141(factory);
+		// RegisterOperative162 is also called in RegisterOperativeGroupA. If both groups run on
+		// one factory, it is registered twice.
+		RegisterOperative162(factory);
+	}
+
+	/// <summary>
+	/// This group also registers nothing.
+	/// </summary>
+	internal unsafe static void RegisterOperativeGroupI(operative_factory_t* factory)
+	{
+	}
+
+	internal unsafe static void RegisterOperativeGroupJ(operative_factory_t* factory)
+	{
+		RegisterOperative139(factory);
+		RegisterOperative180(factory);
+	}
+
+	internal unsafe static void RegisterOperativeGroupK(operative_factory_t* factory)
+	{
+		RegisterOperative212(factory);
+		RegisterOperative095(factory);
+		RegisterOperative190(factory);
+	}
+
+	internal unsafe static void RegisterOperativeGroupL(operative_factory_t* factory)
+	{
+		RegisterOperative096(factory);
+		RegisterOperative126(factory);
+		RegisterOperative047(factory);
+	}
+
+	internal unsafe static void RegisterOperativeGroupM(operative_factory_t* factory)
+	{
+		RegisterOperative033(factory);
+		RegisterOperative107(factory);
+		RegisterOperative013(factory);
+		RegisterOperative077(factory);
+		RegisterOperative039(factory);
+		RegisterOperative183(factory);
+		RegisterOperative199(factory);
+		RegisterOperative173(factory);
+		RegisterOperative034(factory);
+		RegisterOperative051(factory);
+		RegisterOperative052(factory);
+	}
+
+	/// <summary>
+	/// Bit 0 of flags means "also free the storage". Without it, only the engine's native
+	/// destructor runs, as needed for engines not allocated with new.
+	/// </summary>
+	internal unsafe static void* DeleteEngine(engine_t* self, uint flags)
+	{
+		DestroyEngine(self);
+		if ((flags & 1u) != 0)
+		{
+			// The engine object is freed as a 632-byte block. The size must match the size used at
+			// allocation.
+			delete(self, 632uL);
+		}
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static ControlServer GetControlServer(lf* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (ControlServer)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static ControlServer GetControlServerAlt(lf* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (ControlServer)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static lf* AssignControlServer(lf* self, ControlServer value)
+	{
+		// Requires the slot to hold a live handle from an Alloc call. Retargeting a zeroed slot
+		// would fail.
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void FreeControlServerHandle(lf* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal unsafe static lf* AllocControlServerHandle(lf* self)
+	{
+		// Starts with a handle to null. The target is set later through AssignControlServer, which
+		// reuses this handle instead of allocating one.
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	internal unsafe static void DestroyNoStorage(no* self)
+	{
+		ReleaseNoStorage(self);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IteratorNotEqual(ko* self, ko* other)
+	{
+		// Iterators compare only by node address. The list pointer passed to InitIterator is not
+		// stored.
+		return *(long*)self != *(long*)other;
+	}
+
+	internal unsafe static cc* GetIteratorValue(ko* self)
+	{
+		// The node's value starts 16 bytes in, after the node's two 8-byte link fields.
+		return (cc*)(*(long*)self + 16L);
+	}
+
+	internal unsafe static ko* GetBeginIterator(cn* self, ko* result)
+	{
+		*(long*)result = *(long*)self;
+		return result;
+	}
+
+	internal unsafe static cc* AssignCc(cc* self, cc* other)
+	{
+		// Self-assignment is skipped. Otherwise TidyStorage would release the storage that
+		// AssignStorage is about to copy from.
+		if (self != other)
+		{
+			TidyStorage(self, true, 0uL);
+			AssignStorage(self, other);
+		}
+		return self;
+	}
+
+	internal unsafe static void DeallocateNodeOg(og* self)
+	{
+		// Frees one 24-byte tree node. The element size must match AllocateTreeNodes.
+		DeallocateBlock((void*)*(long*)self, 1uL, 24uL);
+	}
+
+	internal unsafe static void DeallocateNodeDq(dq* self)
+	{
+		// Frees one 48-byte list node, matching AllocateListNodes.
+		DeallocateBlock((void*)*(long*)self, 1uL, 48uL);
+	}
+
+	internal unsafe static void DestroyStreamStub(dt* self)
+	{
+	}
+
+	internal unsafe static void DestroyStringStreamStub(dx* self)
+	{
+	}
+
+	internal unsafe static void DestroyContainerStub(ec* self)
+	{
+	}
+
+	internal unsafe static void DeallocateNodeOm(om* self)
+	{
+		DeallocateBlock((void*)*(long*)self, 1uL, 24uL);
+	}
+
+	internal unsafe static void DestroyNcStorage(nc* self)
+	{
+		ReleaseNcStorage(self);
+	}
+
+	internal unsafe static cc** GetQtPointer(qt* self)
+	{
+		return (cc**)self;
+	}
+
+	internal unsafe static cc** GetQtPointerAlt(qt* self)
+	{
+		return (cc**)self;
+	}
+
+	internal unsafe static qu* GetQtAllocator(qt* self)
+	{
+		return (qu*)self;
+	}
+
+	internal unsafe static void DestroyNfStorage(nf* self)
+	{
+		ReleaseNfStorage(self);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IteratorEqual(ko* self, ko* other)
+	{
+		return *(long*)self == *(long*)other;
+	}
+
+	internal unsafe static ko* InitIterator(ko* self, ek* node, ey* list)
+	{
+		*(long*)self = (long)node;
+		return self;
+	}
+
+	internal unsafe static ek** GetNodeLink(ek* node)
+	{
+		return (ek**)node;
+	}
+
+	internal unsafe static ek** GetEeHead(ee* self)
+	{
+		return (ek**)self;
+	}
+
+	internal unsafe static ey* GetEeList(ee* self)
+	{
+		return (ey*)self;
+	}
+
+	internal unsafe static void DeallocateEe(ee* self)
+	{
+		DeallocateBlock((void*)*(long*)self, 1uL, 48uL);
+	}
+
+	internal unsafe static ek** GetNodeLinkAlt(ek* node)
+	{
+		return (ek**)node;
+	}
+
+	internal unsafe static void DestroyCnStorage(cn* self)
+	{
+		ReleaseCnStorage(self);
+	}
+
+	internal unsafe static void DestroyContainerBufferStub(ec._Bxty* self)
+	{
+	}
+
+	/// <summary>
+	/// This is a distance in elements only because string elements are 1 byte. For example,
+	/// pointers 0x1010 and 0x1000 give 16.
+	/// </summary>
+	internal unsafe static long ConstIteratorDistance(jk* self, jk* other)
+	{
+		return *(long*)self - *(long*)other;
+	}
+
+	internal unsafe static sbyte* GetStringIteratorPointer(jj* self)
+	{
+		return (sbyte*)*(long*)self;
+	}
+
+	internal unsafe static jj* InitStringIterator(jj* self, sbyte* position, _Container_base0* owner)
+	{
+		*(long*)self = (long)position;
+		return self;
+	}
+
+	internal unsafe static sbyte* PassValueEf(ef* self, sbyte* value)
+	{
+		return value;
+	}
+
+	internal unsafe static void ConstructStringStub(du* self, ef* allocator)
+	{
+	}
+
+	internal unsafe static sbyte* PassByteValue(sbyte* value)
+	{
+		return value;
+	}
+
+	internal unsafe static rw** GetOmHead(om* self)
+	{
+		return (rw**)self;
+	}
+
+	internal unsafe static void DeallocateOmNode(om* self, rw* node)
+	{
+		DeallocateBlock(node, 1uL, 24uL);
+	}
+
+	internal unsafe static qu* GetTfAllocator(tf* self)
+	{
+		return (qu*)self;
+	}
+
+	internal unsafe static tg* GetQtValue(qt* self)
+	{
+		return (tg*)self;
+	}
+
+	internal unsafe static tg* GetQtValueAlt(qt* self)
+	{
+		return (tg*)self;
+	}
+
+	internal unsafe static qu* GetQtAllocatorAlt(qt* self)
+	{
+		return (qu*)self;
+	}
+
+	internal unsafe static void DestroyQtStub(qt* self)
+	{
+	}
+
+	internal unsafe static void* GetNfPointer(nf* self)
+	{
+		return self;
+	}
+
+	internal unsafe static ulong GetMaxSizeNo(no* self)
+	{
+		// Equals ulong.MaxValue / 32 with the remainder dropped. This matches the 32-byte
+		// elements, so count * 32 cannot overflow.
+		return 576460752303423487uL;
+	}
+
+	internal unsafe static NativeRecord8Byte16* GetNoBegin(no* self, NativeRecord8Byte16* result)
+	{
+		*(long*)result = *(long*)self;
+		return result;
+	}
+
+	internal unsafe static ey* GetFbList(fb* self)
+	{
+		return (ey*)self;
+	}
+
+	internal unsafe static jz* InitListIterator(jz* self, ek* node, ey* list)
+	{
+		*(long*)self = (long)node;
+		return self;
+	}
+
+	internal unsafe static void DeallocateCcRange(qu* self, cc* ptr, ulong count)
+	{
+		// Elements are 32 bytes each. For example, 3 elements release a 96-byte block.
+		DeallocateBlock(ptr, count, 32uL);
+	}
+
+	internal unsafe static qu* SelectAllocatorQu(qu* self, qu* other, _Nil tag)
+	{
+		return other;
+	}
+
+	internal unsafe static ek** GetEeHeadAlt(ee* self)
+	{
+		return (ek**)self;
+	}
+
+	internal unsafe static ey* GetEeListAlt(ee* self)
+	{
+		return (ey*)self;
+	}
+
+	internal unsafe static void DeallocateEeNode(ee* self, ek* node)
+	{
+		DeallocateBlock(node, 1uL, 48uL);
+	}
+
+	internal unsafe static void DeallocateWideChars(ep* self, char* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 2uL);
+	}
+
+	internal unsafe static ep* SelectAllocatorEp(ep* self, ep* other, _Nil tag)
+	{
+		return other;
+	}
+
+	internal unsafe static ec._Bxty* GetStreamBuffer(dt* self)
+	{
+		return (ec._Bxty*)self;
+	}
+
+	internal unsafe static ec* GetStreamContainerAlt(dt* self)
+	{
+		return (ec*)self;
+	}
+
+	internal unsafe static ep* GetStreamAllocator(dt* self)
+	{
+		return (ep*)self;
+	}
+
+	internal unsafe static ep* GetStreamAllocatorAlt(dt* self)
+	{
+		return (ep*)self;
+	}
+
+	internal unsafe static void CompatibleIteratorStub(jk* self, jk* other)
+	{
+	}
+
+	internal unsafe static sbyte* GetConstStringIteratorPointer(jk* self)
+	{
+		return (sbyte*)*(long*)self;
+	}
+
+	internal unsafe static jk* InitConstStringIterator(jk* self, sbyte* position, _Container_base0* owner)
+	{
+		*(long*)self = (long)position;
+		return self;
+	}
+
+	internal unsafe static void DeallocateTreeNodes(ts* self, rw* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 24uL);
+	}
+
+	internal unsafe static tt* GetOmValue(om* self)
+	{
+		return (tt*)self;
+	}
+
+	internal unsafe static ts* GetOmAllocator(om* self)
+	{
+		return (ts*)self;
+	}
+
+	internal unsafe static rw* BuyTreeHead(om* self)
+	{
+		// The tree head is a node allocated with both links null. It is the sentinel that the tree
+		// hangs from.
+		return AllocateTreeNode(self, null, null);
+	}
+
+	internal unsafe static rw** GetTreeNodeLink(rw* node)
+	{
+		return (rw**)node;
+	}
+
+	internal unsafe static void DeallocateOgNode(og* self, rw* node)
+	{
+		DeallocateBlock(node, 1uL, 24uL);
+	}
+
+	internal unsafe static tg* GetTfValue(tf* self)
+	{
+		return (tg*)self;
+	}
+
+	internal unsafe static tg* GetTfValueAlt(tf* self)
+	{
+		return (tg*)self;
+	}
+
+	internal unsafe static qu* GetTfAllocatorAlt(tf* self)
+	{
+		return (qu*)self;
+	}
+
+	internal unsafe static NativeRecord8Byte16* InitVectorIterator(NativeRecord8Byte16* self, cc* position, _Container_base0* owner)
+	{
+		*(long*)self = (long)position;
+		return self;
+	}
+
+	internal unsafe static ey* GetFbListAlt(fb* self)
+	{
+		return (ey*)self;
+	}
+
+	internal unsafe static void DeallocateListNodes(ew* self, ek* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 48uL);
+	}
+
+	internal unsafe static vb* CopyAllocatorVb(vb* self, vb* allocator)
+	{
+		return self;
+	}
+
+	internal unsafe static ulong GetMaxSizeQu(qu* self, _Nil tag)
+	{
+		return 576460752303423487uL;
+	}
+
+	internal unsafe static cc* AllocateCcRange(qu* self, ulong count)
+	{
+		return (cc*)AllocateBlock(count, 32uL, true);
+	}
+
+	internal unsafe static ew* GetEeAllocator(ee* self)
+	{
+		return (ew*)self;
+	}
+
+	internal unsafe static ek* BuyListHead(ee* self)
+	{
+		// The list head is likewise a sentinel node with null links.
+		return AllocateListNode(self, null, null);
+	}
+
+	internal unsafe static void DeallocateCcRangeVb(vb* self, cc* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 32uL);
+	}
+
+	internal unsafe static ec* GetStringStreamContainerAlt(dx* self)
+	{
+		return (ec*)self;
+	}
+
+	internal unsafe static ep* GetStringStreamAllocator(dx* self)
+	{
+		return (ep*)self;
+	}
+
+	internal unsafe static ep* GetStringStreamAllocatorAlt(dx* self)
+	{
+		return (ep*)self;
+	}
+
+	internal unsafe static et* CopyAllocatorEtAlt(et* self, et* allocator)
+	{
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ConstIteratorEqual(jk* self, jk* other)
+	{
+		return *(long*)self == *(long*)other;
+	}
+
+	internal unsafe static ulong GetMaxSizeCq(cq* self)
+	{
+		// One less than the wide-character limit in GetMaxSizeEp, which leaves room for a
+		// terminating character.
+		return 9223372036854775806uL;
+	}
+
+	internal unsafe static void DeallocateWideCharsEt(et* self, char* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 2uL);
+	}
+
+	internal unsafe static tt* GetVeValue(ve* self)
+	{
+		return (tt*)self;
+	}
+
+	internal unsafe static ts* GetVeAllocator(ve* self)
+	{
+		return (ts*)self;
+	}
+
+	internal unsafe static rw** GetTreeNodeLinkAlt(rw* node)
+	{
+		return (rw**)node;
+	}
+
+	internal unsafe static void DeallocateTreeNodesVf(vf* self, rw* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 24uL);
+	}
+
+	internal unsafe static void* GetNfPointerAlt(nf* self)
+	{
+		return self;
+	}
+
+	internal unsafe static ew* GetFbAllocator(fb* self)
+	{
+		return (ew*)self;
+	}
+
+	internal unsafe static void DeallocateListNodesFc(fc* self, ek* ptr, ulong count)
+	{
+		DeallocateBlock(ptr, count, 48uL);
+	}
+
+	internal unsafe static ulong GetMaxSizeVb(vb* allocator)
+	{
+		return 576460752303423487uL;
+	}
+
+	internal unsafe static cc* AllocateCcRangeVb(vb* self, ulong count)
+	{
+		return (cc*)AllocateBlock(count, 32uL, true);
+	}
+
+	[SpecialName]
+	internal unsafe static vb* AssignAllocatorVb(vb* self, vb* other)
+	{
+		return self;
+	}
+
+	internal unsafe static ulong GetMaxSizeEp(ep* self, _Nil tag)
+	{
+		// Equals ulong.MaxValue / 2 for 2-byte wide characters.
+		return 9223372036854775807uL;
+	}
+
+	internal unsafe static char* AllocateWideChars(ep* self, ulong count)
+	{
+		return (char*)AllocateBlock(count, 2uL, true);
+	}
+
+	internal unsafe static rw* AllocateTreeNodes(ts* self, ulong count)
+	{
+		return (rw*)AllocateBlock(count, 24uL, true);
+	}
+
+	internal unsafe static ek* AllocateListNodes(ew* self, ulong count)
+	{
+		return (ek*)AllocateBlock(count, 48uL, true);
+	}
+
+	internal unsafe static ulong GetMaxSizeVbAlt(vb* self)
+	{
+		return 576460752303423487uL;
+	}
+
+	internal unsafe static ulong GetMaxSizeEt(et* allocator)
+	{
+		return 9223372036854775807uL;
+	}
+
+	internal unsafe static char* AllocateWideCharsEt(et* self, ulong count)
+	{
+		return (char*)AllocateBlock(count, 2uL, true);
+	}
+
+	internal unsafe static rw* AllocateTreeNodesVf(vf* self, ulong count)
+	{
+		return (rw*)AllocateBlock(count, 24uL, true);
+	}
+
+	internal unsafe static ek* AllocateListNodesFc(fc* self, ulong count)
+	{
+		return (ek*)AllocateBlock(count, 48uL, true);
+	}
+
+	internal unsafe static ulong GetMaxSizeEtAlt(et* self)
+	{
+		return 9223372036854775807uL;
+	}
+
+	internal unsafe static cc* PassCcPointer(cc* ptr)
+	{
+		return ptr;
+	}
+
+	internal unsafe static cc* PassCcValue(cc* value)
+	{
+		return value;
+	}
+
+	internal unsafe static cc* PassCcArgument(cc* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static qu* PassAllocatorQu(qu* arg)
+	{
+		return arg;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool AllocatorsDiffer(ef* left, ef* right)
+	{
+		// Allocators of this type never differ, so storage can always be moved between instances
+		// instead of copied.
+		return false;
+	}
+
+	internal unsafe static cc* MoveRange(no* self, NativeRecord8Byte16 first, NativeRecord8Byte16 last, cc* ptr)
+	{
+		// Moves a range of 32-byte elements into ptr and returns the new end. The vector itself
+		// serves as the allocator.
+		return MoveRangeKd(first, last, ptr, (qu*)self);
+	}
+
+	internal unsafe static void CompatibleAllocatorStub(ef* left, ef* right)
+	{
+	}
+
+	internal unsafe static char** PassWideCharPointerPointer(char** value)
+	{
+		return value;
+	}
+
+	internal unsafe static void DestroyPointerEp(ep* self, char** ptr)
+	{
+	}
+
+	internal unsafe static ep* PassAllocatorEp(ep* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static sbyte* PassByteValueAlt(sbyte* value)
+	{
+		return value;
+	}
+
+	internal unsafe static rw** PassTreeNodePointer(rw** value)
+	{
+		return value;
+	}
+
+	internal unsafe static void DestroyPointerTs(ts* self, rw** ptr)
+	{
+	}
+
+	internal unsafe static qu* ConvertAllocatorQu(qu* self, vb* other)
+	{
+		return self;
+	}
+
+	internal unsafe static ek** PassListNodePointer(ek** value)
+	{
+		return value;
+	}
+
+	internal unsafe static void DestroyPointerEw(ew* self, ek** ptr)
+	{
+	}
+
+	internal unsafe static ep* ConvertAllocatorEp(ep* self, et* other)
+	{
+		return self;
+	}
+
+	internal unsafe static void ConstructPointerEp(ep* self, char** ptr, char** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static void ConstructPointerTs(ts* self, rw** ptr, rw** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static void ConstructPointerEw(ew* self, ek** ptr, ek** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static ts* PassAllocatorTs(ts* self)
+	{
+		return self;
+	}
+
+	internal unsafe static ek* GetListIteratorNode(jz* self)
+	{
+		return (ek*)*(long*)self;
+	}
+
+	internal unsafe static vf* PassAllocatorVf(vf* self)
+	{
+		return self;
+	}
+
+	internal unsafe static ulong GetMaxSizeCn(cn* self)
+	{
+		// Equals ulong.MaxValue / 48, matching the 48-byte list nodes allocated in
+		// AllocateListNodes.
+		return 384307168202282325uL;
+	}
+
+	internal unsafe static ec._Bxty* PassContainerBuffer(ec._Bxty* self)
+	{
+		return self;
+	}
+
+	internal unsafe static long StringIteratorDistance(jj* self, jk* other)
+	{
+		return *(long*)self - *(long*)other;
+	}
+
+	internal unsafe static ulong GetMaxSizeEw(ew* self, _Nil tag)
+	{
+		return 384307168202282325uL;
+	}
+
+	internal unsafe static ew* GetEeAllocatorAlt(ee* self)
+	{
+		return (ew*)self;
+	}
+
+	internal unsafe static ew* GetFbAllocatorAlt(fb* self)
+	{
+		return (ew*)self;
+	}
+
+	internal unsafe static ulong GetMaxSizeFc(fc* allocator)
+	{
+		return 384307168202282325uL;
+	}
+
+	internal unsafe static ulong GetMaxSizeFcAlt(fc* self)
+	{
+		return 384307168202282325uL;
+	}
+
+	internal unsafe static qu* PassAllocatorQuAlt(qu* arg)
+	{
+		return arg;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool AllocatorsEqual(ef* left, ef* right)
+	{
+		// Allocators of this type always compare equal.
+		return true;
+	}
+
+	internal unsafe static void CompatibleAllocatorStub(ef* left, ef* right, jr tag)
+	{
+	}
+
+	internal unsafe static void DestroyPointerEt(et* allocator, char** ptr)
+	{
+	}
+
+	internal unsafe static ep* PassAllocatorEpAlt(ep* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void DestroyPointerVf(vf* allocator, rw** ptr)
+	{
+	}
+
+	internal unsafe static vb* PassAllocatorVb(vb* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void DestroyPointerFc(fc* allocator, ek** ptr)
+	{
+	}
+
+	internal unsafe static et* PassAllocatorEt(et* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static char** PassWideCharPointerPointerAlt(char** arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void ConstructPointerEt(et* allocator, char** ptr, char** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static rw** PassTreeNodePointerAlt(rw** arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void ConstructPointerVf(vf* allocator, rw** ptr, rw** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static ek** PassListNodePointerAlt(ek** arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void ConstructPointerFc(fc* allocator, ek** ptr, ek** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static qu* CopyAllocatorQu(qu* self, qu* other)
+	{
+		return self;
+	}
+
+	internal unsafe static ep* CopyAllocatorEp(ep* self, ep* other)
+	{
+		return self;
+	}
+
+	internal unsafe static ef* CopyAllocatorEf(ef* self, ef* other)
+	{
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static ui* CopyUnsignedHolder(ui* self, ui* other)
+	{
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool AllocatorsEqualEs(es* left, es* right)
+	{
+		return true;
+	}
+
+	internal unsafe static cc* PassCcArgumentAlt(cc* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static cc* PassCcSource(cc* source)
+	{
+		return source;
+	}
+
+	internal unsafe static cc** StoreCcPointer(cc** destination, cc* source)
+	{
+		*(long*)destination = (long)source;
+		return destination;
+	}
+
+	internal unsafe static void DestroyPointerEtAlt(et* self, char** ptr)
+	{
+	}
+
+	internal unsafe static void DestroyPointerVfAlt(vf* self, rw** ptr)
+	{
+	}
+
+	internal unsafe static void DestroyPointerFcAlt(fc* self, ek** ptr)
+	{
+	}
+
+	internal unsafe static void ConstructPointerEtAlt(et* self, char** ptr, char** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static void ConstructPointerVfAlt(vf* self, rw** ptr, rw** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static void ConstructPointerFcAlt(fc* self, ek** ptr, ek** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static cc* GetVectorIteratorPointer(NativeRecord8Byte16* self)
+	{
+		return (cc*)*(long*)self;
+	}
+
+	internal unsafe static ew* SelectAllocatorEw(ew* self, ew* other, _Nil tag)
+	{
+		return other;
+	}
+
+	internal unsafe static yb* InitNodeIterator(yb* self, ek* node, ey* list)
+	{
+		*(long*)self = (long)node;
+		return self;
+	}
+
+	internal unsafe static fc* CopyAllocatorFc(fc* self, fc* allocator)
+	{
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static fc* AssignAllocatorFc(fc* self, fc* other)
+	{
+		return self;
+	}
+
+	internal unsafe static _Any_tag* CopyAnyTag(_Any_tag* self, jr* tag)
+	{
+		return self;
+	}
+
+	internal unsafe static ew* ConvertAllocatorEw(ew* self, fc* other)
+	{
+		return self;
+	}
+
+	internal unsafe static jz* GetListBegin(ko* self, jz* result)
+	{
+		*(long*)result = *(long*)self;
+		return result;
+	}
+
+	internal unsafe static void DestroyCcRange(qu* self, cc* first, cc* last)
+	{
+		DestroyRangeVb((vb*)self, first, last);
+	}
+
+	internal unsafe static ew* PassAllocatorEw(ew* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static fc* PassAllocatorFc(fc* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void DestroyCcRangeVb(vb* allocator, cc* first, cc* last)
+	{
+		DestroyRangeVb(allocator, first, last);
+	}
+
+	internal unsafe static ew* CopyAllocatorEw(ew* self, ew* other)
+	{
+		return self;
+	}
+
+	internal unsafe static ew* PassAllocatorEwAlt(ew* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void DestroyCcRangeEw(ew* self, cc* first, cc* last)
+	{
+		DestroyRangeFc((fc*)self, first, last);
+	}
+
+	internal unsafe static void DestroyCcRangeFc(fc* allocator, cc* first, cc* last)
+	{
+		DestroyRangeFc(allocator, first, last);
+	}
+
+	internal static void LogInfo(string msg)
+	{
+		DateTime now = DateTime.Now;
+		// The time has no AM/PM marker and uses single-digit seconds, so 1:05 PM and 1:05 AM print
+		// alike. This is the form log readers will see.
+		Trace.WriteLine(string.Format("INF: [{0:MM/dd/yyyy hh:mm:s}] {1}", now, msg));
+	}
+
+	internal static void LogError(string msg)
+	{
+		DateTime now = DateTime.Now;
+		Trace.WriteLine(string.Format("ERR: [{0:MM/dd/yyyy hh:mm:s}] {1}", now, msg));
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static ReaderWriterLock GetReaderWriterLock(ib* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (ReaderWriterLock)handle.Target;
+	}
+
+	internal unsafe static ib* AllocReaderWriterLock(ib* self, ReaderWriterLock value)
+	{
+		// The Set* methods always allocate a fresh handle and overwrite the slot. Any handle
+		// already in the slot is not freed here.
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static NetworkStream GetNetworkStream(ic* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (NetworkStream)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static NetworkStream GetNetworkStreamHandle(ic* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (NetworkStream)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static ic* SetNetworkStreamHandle(ic* self, NetworkStream value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	internal unsafe static ic* SetNetworkStream(ic* self, NetworkStream value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static TcpClient GetTcpClient(ie* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (TcpClient)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static TcpClient GetTcpClientAlt(ie* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (TcpClient)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static ie* AssignTcpClient(ie* self, TcpClient value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	internal unsafe static ie* SetTcpClient(ie* self, TcpClient value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static CallbackInfo GetCallbackInfo(ig* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (CallbackInfo)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static ig* AssignCallbackInfo(ig* self, CallbackInfo value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	internal unsafe static ig* SetCallbackInfo(ig* self, CallbackInfo value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static ICommError GetCommError(co* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (ICommError)handle.Target;
+	}
+
+	internal unsafe static co* SetCommError(co* self, ICommError value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	internal unsafe static void ResponseHandlerStubA(ResponseHandler* self)
+	{
+	}
+
+	internal unsafe static void ResponseHandlerStubB(ResponseHandler* self)
+	{
+	}
+
+	internal unsafe static void ResponseHandlerIdStub(ResponseHandler* self, cc* id)
+	{
+	}
+
+	internal unsafe static void ResponseHandlerDataStub(ResponseHandler* self, cc* id, cc* data)
+	{
+	}
+
+	internal static ControlMetaData GetControlMetaData(int aspect)
+	{
+		// The aspect codes start at 1. Subtracting 1 maps 1 to 7 onto the cases, and 0, negative
+		// values and values above 7 fall to None.
+		switch (aspect - 1)
+		{
+		case 0:
+			return ControlMetaData.Range;
+		case 1:
+			return ControlMetaData.Choices;
+		case 2:
+			return ControlMetaData.Color;
+		case 3:
+			return ControlMetaData.IsIndeterminate;
+		case 4:
+			return ControlMetaData.IsHidden;
+		case 5:
+			return ControlMetaData.IsDisabled;
+		case 6:
+			return ControlMetaData.Legend;
+		default:
+			return ControlMetaData.None;
+		}
+	}
+
+	internal unsafe static void ResponseHandlerIdStubAlt(ResponseHandler* self, cc* id)
+	{
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static Client GetClient(cm* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (Client)handle.Target;
+	}
+
+	internal unsafe static cm* SetClient(cm* self, Client value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool ValidateSslCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+	{
+		Debug.WriteLine("[SNS] ValidationCert begin");
+		// Any policy error at all, including a name mismatch or an untrusted chain, rejects the
+		// certificate. Only the value 0 (None) passes.
+		if ((int)sslPolicyErrors == 0)
+		{
+			return true;
+		}
+		Debug.WriteLine("[SNS] ValidationCert failure: {0}", sslPolicyErrors);
+		return false;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static SslStream GetSslStream(aac* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (SslStream)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static SslStream GetSslStreamAlt(aac* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (SslStream)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static aac* AssignSslStream(aac* self, SslStream value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeSslStreamHandle(aac* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static aac* SetSslStream(aac* self, SslStream value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static CallbackInfoSsl GetCallbackInfoSsl(aad* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (CallbackInfoSsl)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static aad* AssignCallbackInfoSsl(aad* self, CallbackInfoSsl value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeCallbackInfoSslHandle(aad* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static aad* SetCallbackInfoSsl(aad* self, CallbackInfoSsl value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+	{
+		Trace.TraceInformation("[WS] Validating the server certificate.");
+		// Same rule as ValidateSslCertificate, but errors go to Trace as well as being returned.
+		if ((int)sslPolicyErrors == 0)
+		{
+			return true;
+		}
+		Trace.TraceError("[WS] Certificate error: {0}", sslPolicyErrors);
+		return false;
+	}
+
+	internal unsafe static void OnSocketError(TALDEZA.QSysControl.WebSocket* self, object ws, WebSocketSharp.ErrorEventArgs eea)
+	{
+		// These websocket event handlers only log. They do not change connection state.
+		Trace.TraceError("[WS] OnErr : {0}", eea.Message);
+	}
+
+	internal unsafe static void OnSocketClose(TALDEZA.QSysControl.WebSocket* self, object ws, WebSocketSharp.CloseEventArgs cea)
+	{
+		// Close is logged at error level even when the close was clean.
+		Trace.TraceError("[WS] OnClose : code {0}, reason {1}, wasClean {2}", cea.Code, cea.Reason, cea.WasClean);
+	}
+
+	internal unsafe static void OnSocketOpen(TALDEZA.QSysControl.WebSocket* self, object ws, EventArgs ea)
+	{
+		Trace.TraceInformation("[WS] OnOpen");
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static Dictionary<string, string> GetDictionary(aae* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (Dictionary<string, string>)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static Dictionary<string, string> GetDictionaryAlt(aae* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (Dictionary<string, string>)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void FreeDictionaryHandle(aae* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static aae* SetDictionary(aae* self, Dictionary<string, string> value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static EventWaitHandle GetEventWaitHandle(aaf* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (EventWaitHandle)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeEventWaitHandle(aaf* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static aaf* SetEventWaitHandle(aaf* self, EventWaitHandle value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static WebSocketSharp.WebSocket GetWebSocket(aag* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (WebSocketSharp.WebSocket)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static WebSocketSharp.WebSocket GetWebSocketAlt(aag* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (WebSocketSharp.WebSocket)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static aag* SetWebSocket(aag* self, WebSocketSharp.WebSocket value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeWebSocketHandle(aag* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static aag* AllocWebSocket(aag* self, WebSocketSharp.WebSocket value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static CallbackHelper GetCallbackHelper(aah* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (CallbackHelper)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void FreeCallbackHelperHandle(aah* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static aah* SetCallbackHelper(aah* self, CallbackHelper value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	internal unsafe static void TidyString(cc* self, ulong newSize)
+	{
+		TidyString(self, newSize, 0);
+	}
+
+	internal unsafe static cc* GetNodeIteratorValue(yb* self)
+	{
+		// Same layout as GetIteratorValue: the value is 16 bytes past the node start.
+		return (cc*)(*(long*)self + 16L);
+	}
+
+	internal unsafe static rg* GetTreeBegin(cn* self, rg* result)
+	{
+		*(long*)result = *(long*)self;
+		return result;
+	}
+
+	internal unsafe static rg* InitTreeIterator(rg* self, ek* node, ey* list)
+	{
+		*(long*)self = (long)node;
+		return self;
+	}
+
+	internal unsafe static ulong* MinPointer(ulong* left, ulong* right)
+	{
+		// Returns the left pointer when the values are equal. Ties favour the first argument.
+		ulong* result = ((*right >= *left) ? left : right);
+		return result;
+	}
+
+	internal unsafe static ew* SelectAllocatorEwAlt(ew* self)
+	{
+		return self;
+	}
+
+	internal unsafe static fc* SelectAllocatorFc(fc* self)
+	{
+		return self;
+	}
+
+	internal unsafe static cq* PassAllocatorCq(cq* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static ep* SelectAllocatorEpAlt(ep* self)
+	{
+		return self;
+	}
+
+	internal unsafe static et* SelectAllocatorEt(et* self)
+	{
+		return self;
+	}
+
+	internal unsafe static control_lib.lua.socket_imp_t* CreateSocketImport()
+	{
+		// Same pattern as the other Create*Import methods. The 48-byte block is freed in finally
+		// only if construction threw before the flag was set. On success, ownership passes to the
+		// caller.
+		control_lib.lua.net_socket_t* ptr = (control_lib.lua.net_socket_t*)@new(48uL);
+		bool flag = false;
+		control_lib.lua.net_socket_t* result;
+		try
+		{
+			// A null block from new is passed through as a null result instead of being
+			// constructed.
+			if (ptr != null)
+			{
+				result = ConstructNetSocket(ptr);
+				flag = true;
+			}
+			else
+			{
+				result = null;
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(ptr, 48uL);
+			}
+		}
+		return (control_lib.lua.socket_imp_t*)result;
+	}
+
+	internal unsafe static control_lib.lua.socket_server_imp_t* CreateSocketServerImport()
+	{
+		// Same rule with a 24-byte block. The size given to delete must equal the size given to
+		// new.
+		control_lib.lua.net_socket_server_t* ptr = (control_lib.lua.net_socket_server_t*)@new(24uL);
+		bool flag = false;
+		control_lib.lua.net_socket_server_t* result;
+		try
+		{
+			if (ptr != null)
+			{
+				result = ConstructNetSocketServer(ptr);
+				flag = true;
+			}
+			else
+			{
+				result = null;
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(ptr, 24uL);
+			}
+		}
+		return (control_lib.lua.socket_server_imp_t*)result;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static TcpListener GetTcpListener(aap* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (TcpListener)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static TcpListener GetTcpListenerAlt(aap* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (TcpListener)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static aap* AssignTcpListener(aap* self, TcpListener value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeTcpListenerHandle(aap* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static aap* SetTcpListener(aap* self, TcpListener value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static AutoResetEvent GetAutoResetEvent(aaq* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (AutoResetEvent)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static AutoResetEvent GetAutoResetEventAlt(aaq* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (AutoResetEvent)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static aaq* AssignAutoResetEvent(aaq* self, AutoResetEvent value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void FreeAutoResetEventHandle(aaq* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal unsafe static aaq* AllocAutoResetEventHandle(aaq* self)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static ReaderWriterLock GetReaderWriterLockAlt(ib* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (ReaderWriterLock)handle.Target;
+	}
+
+	internal static void ThrowNestedLoadFailure(Exception innerException, Exception nestedException)
+	{
+		// Keeps both failures: the one that stopped the load and the one raised while rolling it
+		// back.
+		throw new ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+	}
+
+	internal static void ThrowModuleLoadFailure(string errorMessage)
+	{
+		throw new ModuleLoadException(errorMessage);
+	}
+
+	internal static void ThrowModuleLoadFailureWithInner(string errorMessage, Exception innerException)
+	{
+		throw new ModuleLoadException(errorMessage, innerException);
+	}
+
+	internal static void RegisterUninitializer(EventHandler handler)
+	{
+		// Handlers added here run during module unload. OnAppDomainUnload is registered this way
+		// in RegisterUnloadSupport.
+		ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool __scrt_is_safe_for_managed_code()
+	{
+		int num;
+		// A reason above 1 is treated as fit for managed code. Reasons 0 and 1 are not.
+		if (__scrt_native_dllmain_reason > 1)
+		{
+			num = 1;
+		}
+		else
+		{
+			num = 0;
+		}
+		return num != 0;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static int KeepModuleAlive(void* cookie)
+	{
+		// Returns 0 in every case. The KeepAlive call has no effect on the result.
+		GC.KeepAlive(int.MaxValue);
+		return 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	[SecuritySafeCritical]
+	internal static bool IsRuntimeShuttingDown()
+	{
+		int num;
+		// True while the default domain is starting without active native startup, or while a
+		// secondary domain is starting before either the domain or the native runtime has been set
+		// up.
+		if (IsDefaultDomainStarting() && !NativeStartupActive || IsSecondaryDomainStarting() && !IsDomainStarted && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
+		{
+			num = 1;
+		}
+		else
+		{
+			num = 0;
+		}
+		return (byte)num != 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsInitialized()
+	{
+		return InitializedFlag;
+	}
+
+	internal static void ResetQueueCount()
+	{
+		// Clearing this makes OnAppDomainUnload skip the exit work, because it requires a nonzero
+		// count.
+		ExitRegisterCount = 0;
+	}
+
+	internal static void ResetExitHandlerCount()
+	{
+		// Reopens the once-only guard in OnAppDomainUnload, so the next unload notification can
+		// run the exit work again.
+		ExitHandlerRunCount = 0;
+	}
+
+	internal static void ClearHasStarted()
+	{
+		// Marks native startup as not done, so the next startup pass repeats it.
+		IsNativeStartupDone = false;
+	}
+
+	internal static void ResetProgressThree()
+	{
+		ProgressThree = Progress.NotStarted;
+	}
+
+	internal static void ResetProgressOne()
+	{
+		ProgressOne = Progress.NotStarted;
+	}
+
+	internal static void ResetProgressFour()
+	{
+		ProgressFour = Progress.NotStarted;
+	}
+
+	internal static void ResetProgressTwo()
+	{
+		ProgressTwo = Progress.NotStarted;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static void InitializeDefaultDomainSupport(LanguageSupport* self)
+	{
+		// Set the message before the work, so a failure inside InitializeDefaultDomain reports
+		// this stage.
+		SetLoadMessage((aau*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		InitializeDefaultDomain();
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void RegisterUnloadSupport(LanguageSupport* self)
+	{
+		// Records the stage for error reporting before the unload handler is hooked up.
+		SetLoadMessage((aau*)self, "The C++ module failed to load during registration for the unload events.\n");
+		RegisterUninitializer(new EventHandler(OnAppDomainUnload));
+	}
+
+	[SecurityCritical]
+	internal static void RunAppExitCallback()
+	{
+		_app_exit_callback();
+	}
+
+	[SecurityCritical]
+	internal unsafe static int RunExitCleanup(void* cookie)
+	{
+		// The exit callback runs before the startup flags are cleared, so it still sees the module
+		// as started.
+		_exit_callback();
+		NativeStartupActive = false;
+		// _cexit runs only when the runtime library was started. This also resets the native
+		// startup state, so a later load starts from uninitialized.
+		if (IsCrtStarted)
+		{
+			_cexit();
+			__scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_uninitialized;
+			IsCrtStarted = false;
+		}
+		IsDomainStarted = false;
+		return 0;
+	}
+
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SecurityCritical]
+	[PrePrepareMethod]
+	internal static void OnAppDomainUnload(object sender, EventArgs e)
+	{
+		// The exchange on ExitHandlerRunCount lets only the first unload notification run the exit
+		// work, and nothing runs unless an exit list was registered. Later or concurrent calls see
+		// 1 and return.
+		if (ExitRegisterCount != 0 && Interlocked.Exchange(ref ExitHandlerRunCount, 1) == 0)
+		{
+			// Compute whether this was the last user before running the app exit callback, so the
+			// domain-wide cleanup runs only once, by whichever unload drops ModuleUseCount to
+			// zero.
+			bool flag = Interlocked.Decrement(ref ModuleUseCount) == 0;
+			// Per-domain exit callbacks always run first. Shared cleanup follows only when no
+			// other user of the module remains.
+			RunAppExitCallback();
+			if (flag)
+			{
+				RunDomainExitCleanup();
+			}
+		}
+	}
+
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void UnregisterModuleLoad(LanguageSupport* self, Exception innerException)
+	{
+		// This undoes the ModuleUseCount increment from StartModuleLoad after a load failure. It
+		// mirrors the order used in OnAppDomainUnload.
+		try
+		{
+			bool flag = Interlocked.Decrement(ref ModuleUseCount) == 0;
+			RunAppExitCallback();
+			if (flag)
+			{
+				RunDomainExitCleanup();
+			}
+		}
+		catch (Exception nestedException)
+		{
+			// A failure during rollback is wrapped together with the original load failure, so
+			// neither exception is lost.
+			ThrowNestedLoadFailure(innerException, nestedException);
+		}
+		catch
+		{
+			ThrowNestedLoadFailure(innerException, null);
+		}
+	}
+
+	[SecurityCritical]
+	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* self)
+	{
+		// Allocates an empty handle slot for the load message. SetLoadMessage retargets it and
+		// does not allocate.
+		AllocLoadMessageHandle((aau*)self);
+		return self;
+	}
+
+	[SecurityCritical]
+	internal unsafe static void DestroyLanguageSupport(LanguageSupport* self)
+	{
+		// Must run once per ConstructLanguageSupport, or the message handle would stay allocated.
+		FreeLoadMessageHandle((aau*)self);
+	}
+
+	[DebuggerStepThrough]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SecurityCritical]
+	internal unsafe static void StartModuleLoad(LanguageSupport* self)
+	{
+		// Set only after the increment has happened, so the catch blocks roll back the count only
+		// if it was actually taken.
+		bool flag = false;
+		RuntimeHelpers.PrepareConstrainedRegions();
+		try
+		{
+			SetLoadMessage((aau*)self, "The C++ module failed to load.\n");
+			// The increment sits in an empty try's finally inside a constrained region. A thread
+			// abort therefore cannot land between the increment and setting the flag.
+			RuntimeHelpers.PrepareConstrainedRegions();
+			try
+			{
+			}
+			finally
+			{
+				Interlocked.Increment(ref ModuleUseCount);
+				flag = true;
+			}
+			// If this throws, the message set just above is what the caller sees, unless a later
+			// step has replaced it.
+			InitializeLanguageSupport(self);
+		}
+		catch (Exception innerException)
+		{
+			if (flag)
+			{
+				UnregisterModuleLoad(self, innerException);
+			}
+			// This always throws. The load failure surfaces as a ModuleLoadException that carries
+			// the current load message.
+			ThrowModuleLoadFailureWithInner(GetLoadMessage((aau*)self), innerException);
+		}
+		catch
+		{
+			if (flag)
+			{
+				UnregisterModuleLoad(self, null);
+			}
+			ThrowModuleLoadFailureWithInner(GetLoadMessage((aau*)self), null);
+		}
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static string GetLoadMessage(aau* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (string)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static aau* SetLoadMessage(aau* self, string value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeLoadMessageHandle(aau* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal unsafe static aau* AllocLoadMessageHandle(aau* self)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SecurityCritical]
+	internal unsafe static void __ehvec_dtor(void* ptr, ulong size, int count, delegate*<void*, void> destructor)
+	{
+		// Narrows to the overload that takes an unsigned count. A negative count would turn into a
+		// very large value.
+		__ehvec_dtor(ptr, size, (ulong)count, destructor);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static ValueType GetThreadValueHandle()
+	{
+		// A null handle means no value has been stored, and the caller receives null instead of a
+		// boxed GCHandle.
+		if (ThreadValueHandle != null)
+		{
+			IntPtr ptr = new IntPtr(ThreadValueHandle);
+			return GCHandle.FromIntPtr(ptr);
+		}
+		return null;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void SetThreadValueObject(object value)
+	{
+		// Clear the cached handle before storing, so GetThreadValueHandle never returns a handle
+		// to the previous object.
+		ThreadValueHandle = null;
+		StoreThreadValue(value);
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool HasThreadValue()
+	{
+		int num = ((GetThreadValue() == null) ? 0 : 1);
+		return (byte)num != 0;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static void EnterThreadScope()
+	{
+		// The first entry on a thread creates the scope object and resets the depth. Nested
+		// entries only bump the depth.
+		if (!HasThreadValue())
+		{
+			SetThreadValueObject(new object());
+			ThreadDepth = 0;
+		}
+		ThreadDepth++;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static void LeaveThreadScope()
+	{
+		// Enter and leave calls must be paired. The scope value is released only when the depth
+		// returns to zero, so an extra leave would push the depth below zero.
+		ThreadDepth--;
+		if (ThreadDepth == 0)
+		{
+			ReleaseThreadValue();
+		}
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void LockThreadValue()
+	{
+		// Requires a scope value to exist. TryLockThreadValue checks for one first and returns
+		// false instead.
+		Monitor.Enter(GetThreadValue());
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void UnlockThreadValue()
+	{
+		Monitor.Exit(GetThreadValue());
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool TryLockThreadValue()
+	{
+		bool result = false;
+		if (HasThreadValue())
+		{
+			LockThreadValue();
+			result = true;
+		}
+		return result;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool TryUnlockThreadValue()
+	{
+		bool result = false;
+		if (HasThreadValue())
+		{
+			UnlockThreadValue();
+			result = true;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool EnterAndCheckThreadScope()
+	{
+		EnterThreadScope();
+		return HasThreadValue();
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void LeaveScope()
+	{
+		LeaveThreadScope();
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static int _initatexit_m()
+	{
+		// The exit list gets 256 bytes of unmanaged memory. At 8 bytes per function pointer that
+		// is the 32 entries recorded in ExitListSize.
+		bool flag = true;
+		int result = 0;
+		// Allocation happens only when a per-thread scope value exists. If none exists, this
+		// returns 0 and the list stays unset.
+		if (EnterAndCheckThreadScope() == flag)
+		{
+			IntPtr ptr = Marshal.AllocHGlobal(256);
+			// The list head is kept in encoded form with EncodePointer. Readers must pass it
+			// through DecodePointer before dereferencing it.
+			ExitListBegin = (delegate*<void>*)EncodePointer(ptr.ToPointer());
+			// Begin equals end, so the list starts empty.
+			ExitListEnd = ExitListBegin;
+			ExitListSize = 32uL;
+			result = 1;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static int _initatexit_app_domain()
+	{
+		bool flag = true;
+		// Same layout as _initatexit_m: 256 bytes hold 32 entries of 8 bytes, with an encoded
+		// head. This version reports 1 even when no list was allocated.
+		if (EnterAndCheckThreadScope() == flag)
+		{
+			IntPtr ptr = Marshal.AllocHGlobal(256);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(ptr.ToPointer());
+			__onexitend_app_domain = __onexitbegin_app_domain;
+			__exit_list_size_app_domain = 32uL;
+		}
+		return 1;
+	}
+
+	[DebuggerStepThrough]
+	internal static ModuleHandle GetThisModuleHandle()
+	{
+		// The handle of the module containing ThisModule, which is the module whose tokens
+		// ResolveMethodPointer resolves.
+		return typeof(ThisModule).Module.ModuleHandle;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+	{
+		IntPtr functionPointer;
+		ModuleHandle moduleHandle = GetThisModuleHandle();
+		// The function pointer argument actually holds a metadata method token. It is resolved
+		// against this module to a callable entry point.
+		RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
+		functionPointer = methodHandle.GetFunctionPointer();
+		return (delegate*<void*>)functionPointer.ToPointer();
+	}
+
+	internal unsafe static control_lib.lua.serial_imp_t* CreateSerialImport(sbyte* port_name, [MarshalAs(UnmanagedType.U1)] bool b_blocking_read)
+	{
+		// The block is 24 bytes. The flag stays false only when ConstructWinSerial throws, and
+		// only then is the block released.
+		control_lib.lua.win_serial_t* ptr = (control_lib.lua.win_serial_t*)@new(24uL);
+		bool flag = false;
+		control_lib.lua.win_serial_t* result;
+		try
+		{
+			if (ptr != null)
+			{
+				result = ConstructWinSerial(ptr);
+				flag = true;
+			}
+			else
+			{
+				result = null;
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(ptr, 24uL);
+			}
+		}
+		return (control_lib.lua.serial_imp_t*)result;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static SerialPort GetSerialPort(abm* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (SerialPort)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static SerialPort GetSerialPortAlt(abm* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (SerialPort)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static abm* AssignSerialPort(abm* self, SerialPort value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void FreeSerialPortHandle(abm* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal unsafe static abm* AllocSerialPortHandle(abm* self)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	internal unsafe static control_lib.lua.http_imp_t* CreateHttpImport()
+	{
+		// Same allocation and rollback pattern with a 16-byte block.
+		control_lib.lua.win_http_t* ptr = (control_lib.lua.win_http_t*)@new(16uL);
+		bool flag = false;
+		control_lib.lua.win_http_t* result;
+		try
+		{
+			if (ptr != null)
+			{
+				result = ConstructWinHttp(ptr);
+				flag = true;
+			}
+			else
+			{
+				result = null;
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(ptr, 16uL);
+			}
+		}
+		return (control_lib.lua.http_imp_t*)result;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool KbIteratorNotEqual(kb* self, kb* other)
+	{
+		return *(long*)self != *(long*)other;
+	}
+
+	internal unsafe static kb* AdvanceKbIterator(kb* self)
+	{
+		// Advancing resets the underlying node slot to zero instead of following a link. The
+		// result then compares equal to a reset iterator.
+		ResetOtIterator((ot*)self);
+		return self;
+	}
+
+	internal unsafe static md* GetKbValue(kb* self)
+	{
+		// For these nodes the value starts at byte offset 32.
+		return (md*)(*(long*)self + 32L);
+	}
+
+	internal unsafe static kb* ResetKbIterator(kb* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	internal unsafe static kb* GetKbBegin(me* self, kb* result)
+	{
+		*(long*)result = *(long*)self;
+		return result;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static WebClient GetWebClient(abx* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (WebClient)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static abx* AssignWebClient(abx* self, WebClient value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void FreeWebClientHandle(abx* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal unsafe static abx* AllocWebClientHandle(abx* self)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+
+	internal unsafe static md* PassMdValue(md* value)
+	{
+		return value;
+	}
+
+	internal unsafe static ot* ResetOtNode(ot* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool KbIteratorEqual(kb* self, kb* other)
+	{
+		return *(long*)self == *(long*)other;
+	}
+
+	internal unsafe static md* GetKbValueAlt(kb* self)
+	{
+		return (md*)(*(long*)self + 32L);
+	}
+
+	internal unsafe static kb* InitKbIterator(kb* self, ou* node, pd* list)
+	{
+		*(long*)self = (long)node;
+		return self;
+	}
+
+	internal unsafe static ou** GetPeHead(pe* self)
+	{
+		return (ou**)self;
+	}
+
+	internal unsafe static pd* GetPeList(pe* self)
+	{
+		return (pd*)self;
+	}
+
+	internal unsafe static ou** GetMeHead(me* self)
+	{
+		// Unlike GetPeHead, this reads the stored pointer and does not reinterpret self.
+		return (ou**)*(long*)self;
+	}
+
+	internal unsafe static ot* InitOtNode(ot* self, ou* node, pd* list)
+	{
+		*(long*)self = (long)node;
+		return self;
+	}
+
+	internal unsafe static sj* GetSiValue(si* self)
+	{
+		return (sj*)self;
+	}
+
+	internal unsafe static pd* GetSjList(sj* self)
+	{
+		return (pd*)self;
+	}
+
+	internal unsafe static ou** GetOuLink(ou* node)
+	{
+		return (ou**)node;
+	}
+
+	internal unsafe static ou** GetOuLinkAlt(ou* node)
+	{
+		return (ou**)node;
+	}
+
+	internal unsafe static md* PassMdValueAlt(md* value)
+	{
+		return value;
+	}
+
+	internal unsafe static control_lib.lua.udp_imp_t* CreateUdpImport()
+	{
+		// Same allocation and rollback pattern with a 32-byte block.
+		control_lib.lua.udp_socket_t* ptr = (control_lib.lua.udp_socket_t*)@new(32uL);
+		bool flag = false;
+		control_lib.lua.udp_socket_t* result;
+		try
+		{
+			if (ptr != null)
+			{
+				result = ConstructUdpSocket(ptr);
+				flag = true;
+			}
+			else
+			{
+				result = null;
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				delete(ptr, 32uL);
+			}
+		}
+		return (control_lib.lua.udp_imp_t*)result;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static UdpClient GetUdpClient(abz* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (UdpClient)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static UdpClient GetUdpClientAlt(abz* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		return (UdpClient)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static abz* AssignUdpClient(abz* self, UdpClient value)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Target = value;
+		return self;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void FreeUdpClientHandle(abz* self)
+	{
+		IntPtr ptr = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)ptr;
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static abz* SetUdpClient(abz* self, UdpClient value)
+	{
+		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
+		*(long*)self = ptr.ToInt64();
+		return self;
+	}
+}
