@@ -57,10 +57,12 @@ internal partial class Module1
 	internal static Progress ProgressFour;
 
 	/// <summary>
-	/// The exit-list pointers hold EncodePointer results and must be decoded before use.
+	/// The exit-list pointers hold EncodePointer results and must be decoded before use. They
+	/// point at delegate*<void> entries but are typed void*, because Mono's JIT cannot compile a
+	/// field or local typed as a pointer to a function pointer.
 	/// </summary>
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitend_app_domain;
+	internal unsafe static void* __onexitend_app_domain;
 
 	[FixedAddressValueType]
 	internal unsafe static void* ThreadValueHandle;
@@ -76,7 +78,41 @@ internal partial class Module1
 	internal static ulong __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+	internal unsafe static void* __onexitbegin_app_domain;
+
+	/// <summary>
+	/// The process-wide exit list, kept like the app-domain one above: encoded heads, typed void*
+	/// like them, and a capacity counted in entries.
+	/// </summary>
+	[FixedAddressValueType]
+	internal unsafe static void* ExitListBegin;
+
+	[FixedAddressValueType]
+	internal unsafe static void* ExitListEnd;
+
+	[FixedAddressValueType]
+	internal static ulong ExitListSize;
+
+	[FixedAddressValueType]
+	internal static int ModuleUseCount;
+
+	[FixedAddressValueType]
+	internal static bool InitializedFlag;
+
+	[FixedAddressValueType]
+	internal static bool NativeStartupActive;
+
+	[FixedAddressValueType]
+	internal static bool IsDomainStarted;
+
+	[FixedAddressValueType]
+	internal static bool IsCrtStarted;
+
+	[FixedAddressValueType]
+	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+	[FixedAddressValueType]
+	internal static uint __scrt_native_dllmain_reason;
 
 	[DllImport("KERNEL32.dll", EntryPoint = "DecodePointer", ExactSpelling = false, CharSet = CharSet.Unicode, SetLastError = false, PreserveSig = true, CallingConvention = CallingConvention.StdCall, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
@@ -91,14 +127,15 @@ internal partial class Module1
 	public static extern unsafe void* EncodePointer(void* _Ptr);
 
 	/// <summary>
-	/// The empty entry points resolve to native functions linked into this mixed module, not to a
-	/// named DLL export.
+	/// These entry points resolve in the module's native part (libmodule_native.so), under the
+	/// method's own name.
 	/// </summary>
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void _invalid_parameter_noinfo_noreturn();
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -108,6 +145,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern stream_abc* CreateStreamWithEom(socket_abc* socket, ascii_eom_e eom);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern stream_abc* CreateStream(socket_abc* socket);
@@ -124,41 +162,42 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern stream_abc* OpenStreamWithEom(socket_abc* socket, ascii_eom_e eom);
 
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int __CxxQueryExceptionSize();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	internal unsafe static extern void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
 
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int __CxxDetectRethrow(void* exceptionPointers);
 
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __CxxUnregisterExceptionObject(void* storage, int rethrow);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* buildObject);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int _purecall();
 
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __ExceptionPtrDestroy(void* exceptionPtr);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void delete(void* block, ulong size);
@@ -168,41 +207,42 @@ internal partial class Module1
 	internal unsafe static extern void delete(void* block);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __std_exception_copy(__std_exception_data* source, __std_exception_data* destination);
 
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void ReportNativeErrorA(sbyte* message);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	internal unsafe static extern void ReportNativeErrorB(sbyte* message);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	internal static extern void ReportNativeErrorC();
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	internal unsafe static extern void __ExceptionPtrCopy(void* destination, void* source);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* @new(ulong size);
 
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* memmove(void* destination, void* source, ulong count);
 
@@ -211,7 +251,7 @@ internal partial class Module1
 	internal unsafe static extern void ZeroMemoryBlock(void* block, ulong size);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void __std_exception_destroy(__std_exception_data* data);
 
@@ -223,26 +263,32 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern response_abc* GetResponseFromStream(stream_abc* stream);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void HandleCommand(command_server_t* server, stream_abc* stream, command_abc* command, response_abc* response);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative001(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative002(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative003(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative004(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative005(operative_factory_t* factory);
@@ -251,22 +297,27 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void EngineSetCallback(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern engine_t* CreateEngine(engine_args_t* args, operative_factory_t* factory, shared_memory_if* sharedMemory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative008(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative009(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative010(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative011(operative_factory_t* factory);
@@ -275,10 +326,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative012(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative013(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative014(operative_factory_t* factory);
@@ -291,110 +344,137 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern control_lib.schedule.schedule_engine_t* GetScheduleEngine(engine_t* engine);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative017(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative018(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative019(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative020(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative021(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative022(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative023(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative024(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative025(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative026(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative027(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative028(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative029(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative030(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative031(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative032(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative033(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative034(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative035(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative036(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative037(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative038(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative039(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative040(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative041(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative042(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern operative_factory_t* CreateOperativeFactory();
@@ -403,6 +483,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EngineSetCallbackC(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative045(operative_factory_t* factory);
@@ -411,42 +492,52 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void EngineSetCallbackD(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative047(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative048(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative049(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative050(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative051(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative052(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative053(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative054(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative055(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative056(operative_factory_t* factory);
@@ -459,6 +550,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void EngineSetCallbackE(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void DestroyEngine(engine_t* engine);
@@ -475,86 +567,107 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void SetRedundancyState(engine_t* engine, redundancy_state_e state);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative063(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative064(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative065(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative066(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative067(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative068(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative069(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative070(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative071(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative072(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative073(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative074(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative075(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative076(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative077(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative078(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative079(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative080(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative081(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative082(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative083(operative_factory_t* factory);
@@ -563,22 +676,27 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EngineSetCallbackF(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative085(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative086(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative087(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative088(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative089(operative_factory_t* factory);
@@ -587,118 +705,147 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern command_handler_login_t* CreateLoginHandler(engine_t* engine);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative091(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative092(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative093(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative094(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative095(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative096(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative097(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative098(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative099(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative100(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative101(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative102(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative103(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative104(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative105(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative106(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative107(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative108(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative109(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative110(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative111(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative112(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative113(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative114(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative115(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative116(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative117(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative118(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative119(operative_factory_t* factory);
@@ -707,6 +854,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EngineSetCallbackG(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative121(operative_factory_t* factory);
@@ -715,42 +863,52 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EngineSetCallbackH(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative123(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative124(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative125(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative126(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative127(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative128(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative129(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative130(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative131(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative132(operative_factory_t* factory);
@@ -759,66 +917,82 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative133(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative134(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative135(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative136(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative137(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative138(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative139(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative140(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative141(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative142(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative143(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative144(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative145(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative146(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative147(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative148(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative149(operative_factory_t* factory);
@@ -831,34 +1005,42 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EngineSetCallbackI(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative152(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative153(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative154(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative155(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative156(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative157(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative158(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative159(operative_factory_t* factory);
@@ -867,70 +1049,87 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative160(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative161(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative162(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative163(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative164(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative165(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative166(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative167(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative168(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative169(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative170(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative171(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative172(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative173(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative174(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative175(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative176(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative177(operative_factory_t* factory);
@@ -939,26 +1138,32 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EngineCallC(engine_t* engine);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative179(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative180(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative181(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative182(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative183(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative184(operative_factory_t* factory);
@@ -967,10 +1172,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EngineSetCallbackJ(engine_t* engine, nc* callback);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative186(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative187(operative_factory_t* factory);
@@ -979,54 +1186,67 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void EngineSetNamedCallback(engine_t* engine, sbyte* name, int length, nc* callback);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative189(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative190(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative191(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative192(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative193(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative194(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative195(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative196(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative197(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative198(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative199(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative200(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative201(operative_factory_t* factory);
@@ -1035,22 +1255,27 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative202(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative203(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative204(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative205(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative206(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative207(operative_factory_t* factory);
@@ -1059,22 +1284,27 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern uci_handler_login_t* CreateUciLoginHandler(engine_t* engine);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative209(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative210(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative211(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void RegisterOperative212(operative_factory_t* factory);
 
+	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void RegisterOperative213(operative_factory_t* factory);
@@ -1089,16 +1319,16 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	internal unsafe static extern void EnterCriticalSection(_RTL_CRITICAL_SECTION* section);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int WideCharToMultiByte(uint codePage, uint flags, char* wideText, int wideLength, sbyte* multiByteText, int multiByteLength, sbyte* defaultChar, int* usedDefaultChar);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int MultiByteToWideChar(uint codePage, uint flags, sbyte* multiByteText, int multiByteLength, char* wideText, int wideLength);
 
@@ -1107,17 +1337,17 @@ internal partial class Module1
 	internal unsafe static extern void* _getFiberPtrId();
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void _cexit();
 
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void Sleep(uint milliseconds);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void abort();
 
@@ -1127,10 +1357,10 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
 
-	[DllImport("", EntryPoint = "", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
+	[DllImport("module_native", CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, BestFitMapping = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern void terminate();
@@ -1381,6 +1611,28 @@ internal partial class Module1
 	internal unsafe static ulong GetMaxSizeEf(ef* self, _Nil tag)
 	{
 		return ulong.MaxValue;
+	}
+
+	internal unsafe static void* AllocateBlock(ulong count, ulong size, bool tryAlignedAllocation)
+	{
+		// A count of 0 allocates nothing. A byte count past ulong.MaxValue is refused with an
+		// OverflowException instead of wrapping around to a small block. The bound is checked by
+		// division: Mono's arm64 JIT lets some checked ulong products wrap.
+		if (count == 0L)
+		{
+			return null;
+		}
+		if (count > ulong.MaxValue / size)
+		{
+			throw new OverflowException();
+		}
+		return @new(count * size);
+	}
+
+	internal unsafe static void DeallocateBlock(void* ptr, ulong count, ulong size)
+	{
+		// The size given to delete is the size given to new: count elements of size bytes.
+		delete(ptr, count * size);
 	}
 
 	internal unsafe static sbyte* AllocateChars(ef* self, ulong count)
@@ -1984,6 +2236,21 @@ internal partial class Module1
 		ReleaseNoStorage(self);
 	}
 
+	internal unsafe static void ReleaseNoStorage(no* self)
+	{
+		// first, last and end are the vector's three pointers. A vector without storage has
+		// nothing to release.
+		cc** pointers = (cc**)self;
+		if (*pointers != null)
+		{
+			DestroyCcRange((qu*)self, *pointers, pointers[1]);
+			DeallocateCcRange((qu*)self, *pointers, (ulong)(pointers[2] - *pointers));
+			pointers[0] = null;
+			pointers[1] = null;
+			pointers[2] = null;
+		}
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorNotEqual(ko* self, ko* other)
 	{
@@ -2014,6 +2281,41 @@ internal partial class Module1
 			AssignStorage(self, other);
 		}
 		return self;
+	}
+
+	internal unsafe static void TidyStorage(cc* self, bool built, ulong newSize)
+	{
+		// A built string on the heap keeps its first newSize characters inline and gives its heap
+		// block back. Either way the string ends up inline, with capacity 15 and length newSize.
+		ulong* sizes = (ulong*)((byte*)self + 16);
+		if (built && sizes[1] > 15)
+		{
+			sbyte* ptr = *(sbyte**)self;
+			CopyChars((sbyte*)self, ptr, newSize);
+			DeallocateChars((ef*)self, ptr, sizes[1] + 1);
+		}
+		sizes[1] = 15uL;
+		sizes[0] = newSize;
+		*((sbyte*)self + newSize) = 0;
+	}
+
+	internal unsafe static void AssignStorage(cc* self, cc* other)
+	{
+		// Copies other's text with its terminating 0. Text longer than 15 characters gets a heap
+		// block of its own; shorter text stays inline.
+		ulong size = *(ulong*)((byte*)other + 16);
+		sbyte* source = ((*(ulong*)((byte*)other + 24) > 15) ? (*(sbyte**)other) : ((sbyte*)other));
+		sbyte* destination = (sbyte*)self;
+		ulong capacity = 15uL;
+		if (size > 15)
+		{
+			destination = AllocateChars((ef*)self, size + 1);
+			*(sbyte**)self = destination;
+			capacity = size;
+		}
+		CopyChars(destination, source, size + 1);
+		*(ulong*)((byte*)self + 16) = size;
+		*(ulong*)((byte*)self + 24) = capacity;
 	}
 
 	internal unsafe static void DeallocateNodeOg(og* self)
@@ -2050,6 +2352,12 @@ internal partial class Module1
 		ReleaseNcStorage(self);
 	}
 
+	internal unsafe static void ReleaseNcStorage(nc* self)
+	{
+		// The pointer to the held callable sits in the holder's last 8 bytes.
+		*(long*)((byte*)self + 56) = 0L;
+	}
+
 	internal unsafe static cc** GetQtPointer(qt* self)
 	{
 		return (cc**)self;
@@ -2068,6 +2376,11 @@ internal partial class Module1
 	internal unsafe static void DestroyNfStorage(nf* self)
 	{
 		ReleaseNfStorage(self);
+	}
+
+	internal unsafe static void ReleaseNfStorage(nf* self)
+	{
+		*(long*)((byte*)self + 56) = 0L;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -2110,6 +2423,27 @@ internal partial class Module1
 	internal unsafe static void DestroyCnStorage(cn* self)
 	{
 		ReleaseCnStorage(self);
+	}
+
+	internal unsafe static void ReleaseCnStorage(cn* self)
+	{
+		// The head is a sentinel: the nodes after it hold the strings, and the walk ends back at the
+		// head or at a null link. The head itself is freed last.
+		ek* head = *(ek**)self;
+		if (head != null)
+		{
+			ek* node = *GetNodeLink(head);
+			while (node != null && node != head)
+			{
+				ek* next = *GetNodeLink(node);
+				TidyStorage((cc*)((byte*)node + 16), true, 0uL);
+				DeallocateEeNode((ee*)self, node);
+				node = next;
+			}
+			DeallocateEeNode((ee*)self, head);
+			*(long*)self = 0L;
+			*((long*)self + 1) = 0L;
+		}
 	}
 
 	internal unsafe static void DestroyContainerBufferStub(ec._Bxty* self)
@@ -2306,6 +2640,16 @@ internal partial class Module1
 		return AllocateTreeNode(self, null, null);
 	}
 
+	internal unsafe static rw* AllocateTreeNode(om* self, rw* first, rw* second)
+	{
+		// One node from the tree's allocator, with its two links set.
+		rw* node = AllocateTreeNodes(GetOmAllocator(self), 1uL);
+		rw** links = GetTreeNodeLink(node);
+		links[0] = first;
+		links[1] = second;
+		return node;
+	}
+
 	internal unsafe static rw** GetTreeNodeLink(rw* node)
 	{
 		return (rw**)node;
@@ -2371,6 +2715,16 @@ internal partial class Module1
 	{
 		// The list head is likewise a sentinel node with null links.
 		return AllocateListNode(self, null, null);
+	}
+
+	internal unsafe static ek* AllocateListNode(ee* self, ek* next, ek* prev)
+	{
+		// One node from the list's allocator: next at +0, prev at +8.
+		ek* node = AllocateListNodes(GetEeAllocator(self), 1uL);
+		ek** links = GetNodeLink(node);
+		links[0] = next;
+		links[1] = prev;
+		return node;
 	}
 
 	internal unsafe static void DeallocateCcRangeVb(vb* self, cc* ptr, ulong count)
@@ -2551,6 +2905,20 @@ internal partial class Module1
 		// Moves a range of 32-byte elements into ptr and returns the new end. The vector itself
 		// serves as the allocator.
 		return MoveRangeKd(first, last, ptr, (qu*)self);
+	}
+
+	internal unsafe static cc* MoveRangeKd(NativeRecord8Byte16 first, NativeRecord8Byte16 last, cc* dest, qu* allocator)
+	{
+		// Each string's 32 bytes move into dest as they are, so heap text changes owner without a
+		// copy. The source is left an empty inline string.
+		cc* end = GetVectorIteratorPointer(&last);
+		for (cc* source = GetVectorIteratorPointer(&first); source != end; source++)
+		{
+			*dest = *source;
+			TidyStorage(source, false, 0uL);
+			dest++;
+		}
+		return dest;
 	}
 
 	internal unsafe static void CompatibleAllocatorStub(ef* left, ef* right)
@@ -2927,6 +3295,20 @@ internal partial class Module1
 	internal unsafe static void DestroyCcRangeFc(fc* allocator, cc* first, cc* last)
 	{
 		DestroyRangeFc(allocator, first, last);
+	}
+
+	internal unsafe static void DestroyRangeVb(vb* allocator, cc* first, cc* last)
+	{
+		// Destroying a string gives its heap block back, if it has one.
+		for (cc* item = first; item != last; item++)
+		{
+			TidyStorage(item, true, 0uL);
+		}
+	}
+
+	internal unsafe static void DestroyRangeFc(fc* allocator, cc* first, cc* last)
+	{
+		DestroyRangeVb((vb*)allocator, first, last);
 	}
 
 	internal static void LogInfo(string msg)
@@ -3379,6 +3761,32 @@ internal partial class Module1
 		TidyString(self, newSize, 0);
 	}
 
+	internal unsafe static void TidyString(cc* self, ulong newSize, sbyte ch)
+	{
+		// Cuts the text to newSize characters or pads it with ch up to newSize. Text that no longer
+		// fits moves to a heap block of newSize characters.
+		ulong* sizes = (ulong*)((byte*)self + 16);
+		sbyte* text = ((sizes[1] > 15) ? (*(sbyte**)self) : ((sbyte*)self));
+		if (newSize > sizes[1])
+		{
+			sbyte* larger = AllocateChars((ef*)self, newSize + 1);
+			CopyChars(larger, text, sizes[0]);
+			if (sizes[1] > 15)
+			{
+				DeallocateChars((ef*)self, text, sizes[1] + 1);
+			}
+			*(sbyte**)self = larger;
+			sizes[1] = newSize;
+			text = larger;
+		}
+		for (ulong i = sizes[0]; i < newSize; i++)
+		{
+			text[i] = ch;
+		}
+		sizes[0] = newSize;
+		text[newSize] = 0;
+	}
+
 	internal unsafe static cc* GetNodeIteratorValue(yb* self)
 	{
 		// Same layout as GetIteratorValue: the value is 16 bytes past the node start.
@@ -3462,6 +3870,16 @@ internal partial class Module1
 		return (control_lib.lua.socket_imp_t*)result;
 	}
 
+	internal unsafe static control_lib.lua.net_socket_t* ConstructNetSocket(control_lib.lua.net_socket_t* self)
+	{
+		*self = default(control_lib.lua.net_socket_t);
+		SetTcpClient((ie*)((byte*)self + 8), null);
+		SetNetworkStream((ic*)((byte*)self + 16), null);
+		SetSslStream((aac*)((byte*)self + 24), null);
+		SetCallbackInfoSsl((aad*)((byte*)self + 32), null);
+		return self;
+	}
+
 	internal unsafe static control_lib.lua.socket_server_imp_t* CreateSocketServerImport()
 	{
 		// Same rule with a 24-byte block. The size given to delete must equal the size given to
@@ -3490,6 +3908,14 @@ internal partial class Module1
 			}
 		}
 		return (control_lib.lua.socket_server_imp_t*)result;
+	}
+
+	internal unsafe static control_lib.lua.net_socket_server_t* ConstructNetSocketServer(control_lib.lua.net_socket_server_t* self)
+	{
+		*self = default(control_lib.lua.net_socket_server_t);
+		SetTcpListener((aap*)((byte*)self + 8), null);
+		AllocAutoResetEventHandle((aaq*)((byte*)self + 16));
+		return self;
 	}
 
 	[SecuritySafeCritical]
@@ -3637,6 +4063,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsDefaultDomainStarting()
+	{
+		return AppDomain.CurrentDomain.IsDefaultAppDomain();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsSecondaryDomainStarting()
+	{
+		return !AppDomain.CurrentDomain.IsDefaultAppDomain();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
 	[SecuritySafeCritical]
 	internal static bool IsRuntimeShuttingDown()
 	{
@@ -3711,6 +4149,19 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
+	internal static void InitializeDefaultDomain()
+	{
+		// The runtime library starts once per process: a later start finds it initialized and
+		// only marks native start-up active again.
+		if (__scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
+		{
+			__scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initialized;
+			IsCrtStarted = true;
+		}
+		NativeStartupActive = true;
+	}
+
+	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal unsafe static void RegisterUnloadSupport(LanguageSupport* self)
 	{
@@ -3723,6 +4174,44 @@ internal partial class Module1
 	internal static void RunAppExitCallback()
 	{
 		_app_exit_callback();
+	}
+
+	[SecurityCritical]
+	internal unsafe static void _app_exit_callback()
+	{
+		RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+	}
+
+	[SecurityCritical]
+	internal unsafe static void _exit_callback()
+	{
+		RunExitList(ref ExitListBegin, ref ExitListEnd);
+	}
+
+	[SecurityCritical]
+	internal unsafe static void RunExitList(ref void* begin, ref void* end)
+	{
+		// The list and each entry are stored encoded. The last registered entry runs first; then
+		// the list's block is freed and its pointers cleared, so a second run finds nothing.
+		if (begin != null)
+		{
+			void** first = (void**)DecodePointer(begin);
+			void** last = (void**)DecodePointer(end);
+			while (--last >= first)
+			{
+				((delegate*<void>)DecodePointer(*last))();
+			}
+			Marshal.FreeHGlobal((IntPtr)first);
+			begin = null;
+			end = null;
+		}
+	}
+
+	[SecurityCritical]
+	internal unsafe static void RunDomainExitCleanup()
+	{
+		// The process-wide cleanup, run by the last user of the module.
+		RunExitCleanup(null);
 	}
 
 	[SecurityCritical]
@@ -3796,6 +4285,26 @@ internal partial class Module1
 		}
 	}
 
+	/// <summary>
+	/// The module's start, as a mixed module's loader runs it: the loader state lives on the stack
+	/// for the length of the load, and its message handle is freed whether the load succeeds or not.
+	/// </summary>
+	[ModuleInitializer]
+	[SecurityCritical]
+	internal unsafe static void LoadModule()
+	{
+		LanguageSupport languageSupport;
+		ConstructLanguageSupport(&languageSupport);
+		try
+		{
+			StartModuleLoad(&languageSupport);
+		}
+		finally
+		{
+			DestroyLanguageSupport(&languageSupport);
+		}
+	}
+
 	[SecurityCritical]
 	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* self)
 	{
@@ -3859,6 +4368,29 @@ internal partial class Module1
 		}
 	}
 
+	[SecurityCritical]
+	internal unsafe static void InitializeLanguageSupport(LanguageSupport* self)
+	{
+		// Each stage sets its own failure message first, so a failure reports the stage it
+		// happened in. The process stage runs once per process, the others at every load.
+		if (IsDefaultDomainStarting())
+		{
+			InitializeDefaultDomainSupport(self);
+		}
+		SetLoadMessage((aau*)self, "The C++ module failed to load during process initialization.\n");
+		if (!IsNativeStartupDone)
+		{
+			_initatexit_m();
+			IsNativeStartupDone = true;
+		}
+		SetLoadMessage((aau*)self, "The C++ module failed to load during appdomain initialization.\n");
+		_initatexit_app_domain();
+		ExitRegisterCount = 1;
+		IsDomainStarted = true;
+		RegisterUnloadSupport(self);
+		InitializedFlag = true;
+	}
+
 	[SecuritySafeCritical]
 	internal unsafe static string GetLoadMessage(aau* self)
 	{
@@ -3905,6 +4437,19 @@ internal partial class Module1
 		__ehvec_dtor(ptr, size, (ulong)count, destructor);
 	}
 
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SecurityCritical]
+	internal unsafe static void __ehvec_dtor(void* ptr, ulong size, ulong count, delegate*<void*, void> destructor)
+	{
+		// Elements are destroyed in the reverse of their construction order, last first.
+		byte* element = (byte*)ptr + size * count;
+		while (count-- != 0L)
+		{
+			element -= size;
+			destructor(element);
+		}
+	}
+
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal unsafe static ValueType GetThreadValueHandle()
@@ -3917,6 +4462,30 @@ internal partial class Module1
 			return GCHandle.FromIntPtr(ptr);
 		}
 		return null;
+	}
+
+	[SecurityCritical]
+	internal unsafe static void StoreThreadValue(object value)
+	{
+		ThreadValueHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+	}
+
+	[SecurityCritical]
+	internal static object GetThreadValue()
+	{
+		ValueType handle = GetThreadValueHandle();
+		return (handle != null) ? ((GCHandle)handle).Target : null;
+	}
+
+	[SecurityCritical]
+	internal unsafe static void ReleaseThreadValue()
+	{
+		ValueType handle = GetThreadValueHandle();
+		if (handle != null)
+		{
+			((GCHandle)handle).Free();
+			ThreadValueHandle = null;
+		}
 	}
 
 	[DebuggerStepThrough]
@@ -4117,6 +4686,15 @@ internal partial class Module1
 		return (control_lib.lua.serial_imp_t*)result;
 	}
 
+	internal unsafe static control_lib.lua.win_serial_t* ConstructWinSerial(control_lib.lua.win_serial_t* self)
+	{
+		// The block starts zeroed. Each managed slot after the 8-byte interface part gets a handle
+		// to null, which the slot's Assign or Set method later fills.
+		*self = default(control_lib.lua.win_serial_t);
+		AllocSerialPortHandle((abm*)((byte*)self + 8));
+		return self;
+	}
+
 	[SecuritySafeCritical]
 	internal unsafe static SerialPort GetSerialPort(abm* self)
 	{
@@ -4191,6 +4769,13 @@ internal partial class Module1
 		return (control_lib.lua.http_imp_t*)result;
 	}
 
+	internal unsafe static control_lib.lua.win_http_t* ConstructWinHttp(control_lib.lua.win_http_t* self)
+	{
+		*self = default(control_lib.lua.win_http_t);
+		AllocWebClientHandle((abx*)((byte*)self + 8));
+		return self;
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool KbIteratorNotEqual(kb* self, kb* other)
 	{
@@ -4201,7 +4786,7 @@ internal partial class Module1
 	{
 		// Advancing resets the underlying node slot to zero instead of following a link. The
 		// result then compares equal to a reset iterator.
-		ResetOtIterator((ot*)self);
+		ResetOtNode((ot*)self);
 		return self;
 	}
 
@@ -4362,6 +4947,13 @@ internal partial class Module1
 			}
 		}
 		return (control_lib.lua.udp_imp_t*)result;
+	}
+
+	internal unsafe static control_lib.lua.udp_socket_t* ConstructUdpSocket(control_lib.lua.udp_socket_t* self)
+	{
+		*self = default(control_lib.lua.udp_socket_t);
+		SetUdpClient((abz*)((byte*)self + 8), null);
+		return self;
 	}
 
 	[SecuritySafeCritical]

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// A vector iterator: its first 8 bytes are the cc element it points at.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct NativeRecord8Byte16
+    {
+        private long pad;
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A tag type: one byte in native code, no state.
+/// </summary>
+internal struct _Any_tag
+{
+}

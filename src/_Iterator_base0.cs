@@ -1,0 +1,6 @@
+/// <summary>
+/// An iterator base with no debug state.
+/// </summary>
+internal struct _Iterator_base0
+{
+}

@@ -1,0 +1,9 @@
+namespace b
+{
+    /// <summary>
+    /// A tag type: one byte in native code, no state.
+    /// </summary>
+    internal struct ui
+    {
+    }
+}

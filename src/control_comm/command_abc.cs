@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace control_comm
+{
+    /// <summary>
+    /// A command of the module's native communication layer.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct command_abc
+    {
+        private long pad;
+    }
+}

@@ -1,0 +1,9 @@
+namespace control_comm
+{
+    /// <summary>
+    /// A socket option.
+    /// </summary>
+    internal enum sockopt_e
+    {
+    }
+}

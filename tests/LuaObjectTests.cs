@@ -1,0 +1,37 @@
+using System.Net.Sockets;
+using b;
+using Xunit;
+
+public unsafe class LuaObjectTests
+{
+	[Fact]
+	public void LuaObjectsComeWithReadySlotsThatStoreReadAndFree()
+	{
+		// A ready slot holds a handle whose target is null; an unready one would hold 0 and throw.
+		byte* serial = (byte*)Module1.CreateSerialImport(null, false);
+		Assert.Null(Module1.GetSerialPort((abm*)(serial + 8)));
+		byte* http = (byte*)Module1.CreateHttpImport();
+		Assert.Null(Module1.GetWebClient((abx*)(http + 8)));
+		byte* udp = (byte*)Module1.CreateUdpImport();
+		Assert.Null(Module1.GetUdpClient((abz*)(udp + 8)));
+		byte* listener = (byte*)Module1.CreateSocketServerImport();
+		Assert.Null(Module1.GetTcpListener((aap*)(listener + 8)));
+		Assert.Null(Module1.GetAutoResetEvent((aaq*)(listener + 16)));
+		byte* socket = (byte*)Module1.CreateSocketImport();
+		Assert.Null(Module1.GetNetworkStream((ic*)(socket + 16)));
+		Assert.Null(Module1.GetSslStream((aac*)(socket + 24)));
+		Assert.Null(Module1.GetCallbackInfoSsl((aad*)(socket + 32)));
+		ie* slot = (ie*)(socket + 8);
+		using (TcpClient client = new TcpClient())
+		{
+			Module1.AssignTcpClient(slot, client);
+			Assert.Same(client, Module1.GetTcpClient(slot));
+			ie copy;
+			Module1.CopyTcpClientHandle(&copy, slot);
+			Module1.FreeTcpClientHandle(slot);
+			Assert.Equal(0L, *(long*)slot);
+			Assert.Same(client, Module1.GetTcpClient(&copy));
+			Module1.FreeTcpClientHandle(&copy);
+		}
+	}
+}
