@@ -66,6 +66,7 @@ public unsafe class EngineTests
 		// The destructor ran: the engine let go of its factory.
 		Assert.Equal(IntPtr.Zero, *(IntPtr*)kept);
 		engine_t* freed = Module1.CreateEngine(null, factory, null);
+		Assert.NotEqual((IntPtr)kept, (IntPtr)freed);
 		Module1.DeleteEngine(freed, 1u);
 		// The C library hands a block just freed on this thread back to the next request of its size.
 		void* next = Module1.@new(632uL);

@@ -35,7 +35,10 @@ public unsafe class ModuleLoadTests
 		Module1.RunExitCleanup(null);
 		Assert.Equal(__scrt_native_startup_state.__scrt_uninitialized, Module1.__scrt_current_native_startup_state);
 		Assert.False(Module1.IsCrtStarted);
-		Reload();
+		// Load the module again, with the once-only guards reopened, for the tests that follow.
+		Module1.ResetExitHandlerCount();
+		Module1.ClearHasStarted();
+		Module1.LoadModule();
 	}
 
 	[Fact]
@@ -51,8 +54,9 @@ public unsafe class ModuleLoadTests
 		}
 		finally
 		{
+			// Undoing the failed load freed the app-domain exit list; set it up again, as the load does.
 			ModuleUninitializer._ModuleUninitializer = uninitializer;
-			Reload();
+			Module1._initatexit_app_domain();
 		}
 	}
 
@@ -82,16 +86,5 @@ public unsafe class ModuleLoadTests
 		MethodInfo method = typeof(Module1).GetMethod("GetControlMetaData", BindingFlags.Static | BindingFlags.NonPublic);
 		delegate*<void*> entry = Module1.ResolveMethodPointer((delegate*<void*>)method.MetadataToken);
 		Assert.Equal(ControlMetaData.Legend, ((delegate*<int, ControlMetaData>)entry)(7));
-	}
-
-	/// <summary>
-	/// Loads the module again as its initializer does, with the once-only guards reopened, so that each test
-	/// finds it loaded.
-	/// </summary>
-	private static void Reload()
-	{
-		Module1.ResetExitHandlerCount();
-		Module1.ClearHasStarted();
-		Module1.LoadModule();
 	}
 }
