@@ -168,9 +168,11 @@ void DestroyEngine(engine *self)
     self->factory = NULL;
 }
 
-/* A stream over a socket: a socket_abc here is a socket's file descriptor, and the stream reads its lines. */
+/* A stream over a socket: a socket_abc here is a socket's file descriptor, and the stream reads its lines
+ * until the end of the stream. */
 typedef struct {
     int fd;
+    bool ended;
     size_t length;
     char buffer[4096];
 } line_stream;
@@ -182,28 +184,35 @@ line_stream *CreateStream(const int *socket)
     return stream;
 }
 
-/* The length of the next line with its newline; with no line left it waits, as a read on an idle socket does. */
+/* The length of the next line with its newline. With no line left it waits, as a read on an idle socket does,
+ * and returns 0 when a signal ends the wait, so that the runtime can stop the thread. After the end of the
+ * stream, or with a full buffer and no newline, it never reads again: it waits for a signal, then returns 0. */
 static size_t next_line(line_stream *stream)
 {
     char *end;
     while (!(end = memchr(stream->buffer, '\n', stream->length))) {
-        ssize_t got = -1;
-        if (stream->length < sizeof stream->buffer)
-            got = read(stream->fd, stream->buffer + stream->length, sizeof stream->buffer - stream->length);
+        if (stream->ended || stream->length == sizeof stream->buffer) {
+            pause();
+            return 0;
+        }
+        ssize_t got = read(stream->fd, stream->buffer + stream->length, sizeof stream->buffer - stream->length);
         if (got < 0 && errno == EINTR)
-            continue;
+            return 0;
         if (got <= 0)
-            for (;;)
-                pause();
-        stream->length += (size_t)got;
+            stream->ended = true;
+        else
+            stream->length += (size_t)got;
     }
     return (size_t)(end - stream->buffer) + 1;
 }
 
-/* Handles the next line: counts it in the server's first 4 bytes and answers it by writing it back. */
+/* Handles the next line, if a signal did not end the wait for it: counts it in the server's first 4 bytes and
+ * answers it by writing it back. */
 static void handle_line(int32_t *handled, line_stream *stream)
 {
     size_t length = next_line(stream);
+    if (length == 0)
+        return;
     __atomic_add_fetch(handled, 1, __ATOMIC_RELEASE);
     if (write(stream->fd, stream->buffer, length) < 0)
         perror("module_native: write");
