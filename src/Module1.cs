@@ -4667,7 +4667,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = ConstructWinSerial(ptr);
+				result = ConstructWinSerial(ptr, port_name, b_blocking_read);
 				flag = true;
 			}
 			else
@@ -4686,12 +4686,14 @@ internal partial class Module1
 		return (control_lib.lua.serial_imp_t*)result;
 	}
 
-	internal unsafe static control_lib.lua.win_serial_t* ConstructWinSerial(control_lib.lua.win_serial_t* self)
+	internal unsafe static control_lib.lua.win_serial_t* ConstructWinSerial(control_lib.lua.win_serial_t* self, sbyte* port_name, [MarshalAs(UnmanagedType.U1)] bool b_blocking_read)
 	{
-		// The block starts zeroed. Each managed slot after the 8-byte interface part gets a handle
-		// to null, which the slot's Assign or Set method later fills.
+		// The block starts zeroed. The slot at +8 holds a SerialPort for the named port, and the
+		// byte at +16 the blocking-read choice.
 		*self = default(control_lib.lua.win_serial_t);
-		AllocSerialPortHandle((abm*)((byte*)self + 8));
+		SerialPort port = new SerialPort(new string(port_name));
+		AssignSerialPort(AllocSerialPortHandle((abm*)((byte*)self + 8)), port);
+		*(bool*)((byte*)self + 16) = b_blocking_read;
 		return self;
 	}
 

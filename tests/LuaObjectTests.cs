@@ -8,8 +8,12 @@ public unsafe class LuaObjectTests
 	public void LuaObjectsComeWithReadySlotsThatStoreReadAndFree()
 	{
 		// A ready slot holds a handle whose target is null; an unready one would hold 0 and throw.
-		byte* serial = (byte*)Module1.CreateSerialImport(null, false);
-		Assert.Null(Module1.GetSerialPort((abm*)(serial + 8)));
+		// The serial object holds a SerialPort for the port it is given, and the blocking-read choice.
+		byte* serial;
+		fixed (byte* name = System.Text.Encoding.ASCII.GetBytes("COM3\0"))
+			serial = (byte*)Module1.CreateSerialImport((sbyte*)name, true);
+		Assert.Equal("COM3", Module1.GetSerialPort((abm*)(serial + 8)).PortName);
+		Assert.Equal(1, serial[16]);
 		byte* http = (byte*)Module1.CreateHttpImport();
 		Assert.Null(Module1.GetWebClient((abx*)(http + 8)));
 		byte* udp = (byte*)Module1.CreateUdpImport();
