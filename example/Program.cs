@@ -1,6 +1,6 @@
 using System.Diagnostics;
 using System.Net.Sockets;
-using b;
+using NativeLayouts;
 using control_lib;
 
 /// <summary>

@@ -11,7 +11,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
-using b;
 using control_comm;
 using control_lib;
 using NativeLayouts;
@@ -24,16 +23,16 @@ internal partial class Module1
 	/// through pointers, so moving or re-typing one changes what the native side sees.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static a.ho ExitLockA;
+	internal static ho ExitLockA;
 
 	[FixedAddressValueType]
-	internal static a.ho ExitLockB;
+	internal static ho ExitLockB;
 
 	[FixedAddressValueType]
-	internal static a.fx CriticalSectionState;
+	internal static fx CriticalSectionState;
 
 	[FixedAddressValueType]
-	internal static a.ho ExitLockC;
+	internal static ho ExitLockC;
 
 	[FixedAddressValueType]
 	internal static int ExitHandlerRunCount;

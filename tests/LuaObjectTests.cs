@@ -1,5 +1,5 @@
 using System.Net.Sockets;
-using b;
+using NativeLayouts;
 using Xunit;
 
 public unsafe class LuaObjectTests

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using b;
 using control_lib;
 using NativeLayouts;
 using Xunit;

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// Holds one GCHandle to the CallbackHelper of a WebSocket; the handle's value fills the 8 bytes and 0 means none.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct aah
+    {
+        private long pad;
+    }
+}

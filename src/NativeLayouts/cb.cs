@@ -1,0 +1,9 @@
+namespace NativeLayouts
+{
+    /// <summary>
+    /// A stateless allocator: one byte in native code, no state.
+    /// </summary>
+    internal struct cb
+    {
+    }
+}

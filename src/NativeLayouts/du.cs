@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// A narrow string's storage, laid out like cc.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct du
+    {
+        private long pad;
+    }
+}

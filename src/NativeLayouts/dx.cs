@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// A wide string stream's string, laid out like dt.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct dx
+    {
+        private long pad;
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// The narrow string that an exception carries, laid out like cc.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct dy
+    {
+        private long pad;
+    }
+}

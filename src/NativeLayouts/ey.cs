@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// The value part of a list: its head node, then its size.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct ey
+    {
+        private long pad;
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// Opaque process-wide lock state; native code reaches it through its fixed address.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct ho
+    {
+        private long pad;
+    }
+}

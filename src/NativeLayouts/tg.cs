@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// The value part of a vector of cc strings: first, last and end pointers.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct tg
+    {
+        private long pad;
+    }
+}

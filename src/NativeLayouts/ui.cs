@@ -1,0 +1,9 @@
+namespace NativeLayouts
+{
+    /// <summary>
+    /// A tag type: one byte in native code, no state.
+    /// </summary>
+    internal struct ui
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NativeLayouts
+{
+    /// <summary>
+    /// A node iterator: the 8 bytes are the ek node, whose string starts 16 bytes in.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [NativeCppClass]
+    [UnsafeValueType]
+    internal struct yb
+    {
+        private long pad;
+    }
+}

@@ -1,9 +1,0 @@
-namespace b
-{
-    /// <summary>
-    /// A stateless allocator: one byte in native code, no state.
-    /// </summary>
-    internal struct cl
-    {
-    }
-}

@@ -1,9 +1,0 @@
-namespace b
-{
-    /// <summary>
-    /// A tag type: one byte in native code, no state.
-    /// </summary>
-    internal struct ui
-    {
-    }
-}
