@@ -32,7 +32,7 @@ internal static class Program
 		Module1.DeleteEngine(engine, 1u);
 		Module1.LogInfo("Created an engine and deleted it.");
 		control_lib.lua.socket_imp_t* socket = Module1.CreateSocketImport();
-		ie* slot = (ie*)((byte*)socket + 8);
+		TcpClientHandle* slot = (TcpClientHandle*)((byte*)socket + 8);
 		using (TcpClient client = new TcpClient())
 		{
 			Module1.AssignTcpClient(slot, client);

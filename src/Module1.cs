@@ -23,16 +23,16 @@ internal partial class Module1
 	/// through pointers, so moving or re-typing one changes what the native side sees.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static ho ExitLockA;
+	internal static ExitLock ExitLockA;
 
 	[FixedAddressValueType]
-	internal static ho ExitLockB;
+	internal static ExitLock ExitLockB;
 
 	[FixedAddressValueType]
-	internal static fx CriticalSectionState;
+	internal static CriticalSectionState CriticalSectionState;
 
 	[FixedAddressValueType]
-	internal static ho ExitLockC;
+	internal static ExitLock ExitLockC;
 
 	[FixedAddressValueType]
 	internal static int ExitHandlerRunCount;
@@ -1476,7 +1476,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeClientHandle(cm* self)
+	internal unsafe static void FreeClientHandle(ClientHandle* self)
 	{
 		// Each managed object held by native code is stored as a GCHandle in the first 8 bytes of
 		// the native struct. Freeing the handle and zeroing the slot must happen together, so a
@@ -1489,7 +1489,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeCommErrorHandle(co* self)
+	internal unsafe static void FreeCommErrorHandle(CommErrorHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -1768,7 +1768,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeLockHandle(ib* self)
+	internal unsafe static void FreeLockHandle(ReaderWriterLockHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -1777,7 +1777,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static ib* CopyLockHandle(ib* self, ib* other)
+	internal unsafe static ReaderWriterLockHandle* CopyLockHandle(ReaderWriterLockHandle* self, ReaderWriterLockHandle* other)
 	{
 		// Copying allocates a new handle to the same target instead of sharing the handle value.
 		// Each copy must be freed on its own.
@@ -1790,7 +1790,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeNetworkStreamHandle(ic* self)
+	internal unsafe static void FreeNetworkStreamHandle(NetworkStreamHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -1799,7 +1799,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static ic* CopyNetworkStreamHandle(ic* self, ic* other)
+	internal unsafe static NetworkStreamHandle* CopyNetworkStreamHandle(NetworkStreamHandle* self, NetworkStreamHandle* other)
 	{
 		IntPtr ptr = new IntPtr(*(long*)other);
 		GCHandle handle = (GCHandle)ptr;
@@ -1810,7 +1810,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeTcpClientHandle(ie* self)
+	internal unsafe static void FreeTcpClientHandle(TcpClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -1819,7 +1819,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static ie* CopyTcpClientHandle(ie* self, ie* other)
+	internal unsafe static TcpClientHandle* CopyTcpClientHandle(TcpClientHandle* self, TcpClientHandle* other)
 	{
 		IntPtr ptr = new IntPtr(*(long*)other);
 		GCHandle handle = (GCHandle)ptr;
@@ -1830,7 +1830,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeCallbackInfoHandle(ig* self)
+	internal unsafe static void FreeCallbackInfoHandle(CallbackInfoHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -1839,7 +1839,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static ig* CopyCallbackInfoHandle(ig* self, ig* other)
+	internal unsafe static CallbackInfoHandle* CopyCallbackInfoHandle(CallbackInfoHandle* self, CallbackInfoHandle* other)
 	{
 		IntPtr ptr = new IntPtr(*(long*)other);
 		GCHandle handle = (GCHandle)ptr;
@@ -1849,7 +1849,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static co* CopyCommErrorHandle(co* self, co* other)
+	internal unsafe static CommErrorHandle* CopyCommErrorHandle(CommErrorHandle* self, CommErrorHandle* other)
 	{
 		IntPtr ptr = new IntPtr(*(long*)other);
 		GCHandle handle = (GCHandle)ptr;
@@ -2182,7 +2182,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ControlServer GetControlServer(lf* self)
+	internal unsafe static ControlServer GetControlServer(ControlServerHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -2190,7 +2190,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ControlServer GetControlServerAlt(lf* self)
+	internal unsafe static ControlServer GetControlServerAlt(ControlServerHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -2199,7 +2199,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static lf* AssignControlServer(lf* self, ControlServer value)
+	internal unsafe static ControlServerHandle* AssignControlServer(ControlServerHandle* self, ControlServer value)
 	{
 		// Requires the slot to hold a live handle from an Alloc call. Retargeting a zeroed slot
 		// would fail.
@@ -2211,7 +2211,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeControlServerHandle(lf* self)
+	internal unsafe static void FreeControlServerHandle(ControlServerHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -2221,7 +2221,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static lf* AllocControlServerHandle(lf* self)
+	internal unsafe static ControlServerHandle* AllocControlServerHandle(ControlServerHandle* self)
 	{
 		// Starts with a handle to null. The target is set later through AssignControlServer, which
 		// reuses this handle instead of allocating one.
@@ -3325,14 +3325,14 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ReaderWriterLock GetReaderWriterLock(ib* self)
+	internal unsafe static ReaderWriterLock GetReaderWriterLock(ReaderWriterLockHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
 		return (ReaderWriterLock)handle.Target;
 	}
 
-	internal unsafe static ib* AllocReaderWriterLock(ib* self, ReaderWriterLock value)
+	internal unsafe static ReaderWriterLockHandle* AllocReaderWriterLock(ReaderWriterLockHandle* self, ReaderWriterLock value)
 	{
 		// The Set* methods always allocate a fresh handle and overwrite the slot. Any handle
 		// already in the slot is not freed here.
@@ -3342,7 +3342,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static NetworkStream GetNetworkStream(ic* self)
+	internal unsafe static NetworkStream GetNetworkStream(NetworkStreamHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3350,7 +3350,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static NetworkStream GetNetworkStreamHandle(ic* self)
+	internal unsafe static NetworkStream GetNetworkStreamHandle(NetworkStreamHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3359,7 +3359,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static ic* SetNetworkStreamHandle(ic* self, NetworkStream value)
+	internal unsafe static NetworkStreamHandle* SetNetworkStreamHandle(NetworkStreamHandle* self, NetworkStream value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3367,7 +3367,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ic* SetNetworkStream(ic* self, NetworkStream value)
+	internal unsafe static NetworkStreamHandle* SetNetworkStream(NetworkStreamHandle* self, NetworkStream value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3375,7 +3375,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static TcpClient GetTcpClient(ie* self)
+	internal unsafe static TcpClient GetTcpClient(TcpClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3383,7 +3383,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static TcpClient GetTcpClientAlt(ie* self)
+	internal unsafe static TcpClient GetTcpClientAlt(TcpClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3392,7 +3392,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static ie* AssignTcpClient(ie* self, TcpClient value)
+	internal unsafe static TcpClientHandle* AssignTcpClient(TcpClientHandle* self, TcpClient value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3400,7 +3400,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ie* SetTcpClient(ie* self, TcpClient value)
+	internal unsafe static TcpClientHandle* SetTcpClient(TcpClientHandle* self, TcpClient value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3408,7 +3408,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static CallbackInfo GetCallbackInfo(ig* self)
+	internal unsafe static CallbackInfo GetCallbackInfo(CallbackInfoHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3417,7 +3417,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static ig* AssignCallbackInfo(ig* self, CallbackInfo value)
+	internal unsafe static CallbackInfoHandle* AssignCallbackInfo(CallbackInfoHandle* self, CallbackInfo value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3425,7 +3425,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ig* SetCallbackInfo(ig* self, CallbackInfo value)
+	internal unsafe static CallbackInfoHandle* SetCallbackInfo(CallbackInfoHandle* self, CallbackInfo value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3433,14 +3433,14 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ICommError GetCommError(co* self)
+	internal unsafe static ICommError GetCommError(CommErrorHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
 		return (ICommError)handle.Target;
 	}
 
-	internal unsafe static co* SetCommError(co* self, ICommError value)
+	internal unsafe static CommErrorHandle* SetCommError(CommErrorHandle* self, ICommError value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3493,14 +3493,14 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Client GetClient(cm* self)
+	internal unsafe static Client GetClient(ClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
 		return (Client)handle.Target;
 	}
 
-	internal unsafe static cm* SetClient(cm* self, Client value)
+	internal unsafe static ClientHandle* SetClient(ClientHandle* self, Client value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3522,7 +3522,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static SslStream GetSslStream(aac* self)
+	internal unsafe static SslStream GetSslStream(SslStreamHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3530,7 +3530,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static SslStream GetSslStreamAlt(aac* self)
+	internal unsafe static SslStream GetSslStreamAlt(SslStreamHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3539,7 +3539,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static aac* AssignSslStream(aac* self, SslStream value)
+	internal unsafe static SslStreamHandle* AssignSslStream(SslStreamHandle* self, SslStream value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3549,7 +3549,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeSslStreamHandle(aac* self)
+	internal unsafe static void FreeSslStreamHandle(SslStreamHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3557,7 +3557,7 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static aac* SetSslStream(aac* self, SslStream value)
+	internal unsafe static SslStreamHandle* SetSslStream(SslStreamHandle* self, SslStream value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3565,7 +3565,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static CallbackInfoSsl GetCallbackInfoSsl(aad* self)
+	internal unsafe static CallbackInfoSsl GetCallbackInfoSsl(CallbackInfoSslHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3574,7 +3574,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static aad* AssignCallbackInfoSsl(aad* self, CallbackInfoSsl value)
+	internal unsafe static CallbackInfoSslHandle* AssignCallbackInfoSsl(CallbackInfoSslHandle* self, CallbackInfoSsl value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3584,7 +3584,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeCallbackInfoSslHandle(aad* self)
+	internal unsafe static void FreeCallbackInfoSslHandle(CallbackInfoSslHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3592,7 +3592,7 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static aad* SetCallbackInfoSsl(aad* self, CallbackInfoSsl value)
+	internal unsafe static CallbackInfoSslHandle* SetCallbackInfoSsl(CallbackInfoSslHandle* self, CallbackInfoSsl value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3630,7 +3630,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Dictionary<string, string> GetDictionary(aae* self)
+	internal unsafe static Dictionary<string, string> GetDictionary(DictionaryHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3638,7 +3638,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Dictionary<string, string> GetDictionaryAlt(aae* self)
+	internal unsafe static Dictionary<string, string> GetDictionaryAlt(DictionaryHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3647,7 +3647,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeDictionaryHandle(aae* self)
+	internal unsafe static void FreeDictionaryHandle(DictionaryHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3655,7 +3655,7 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static aae* SetDictionary(aae* self, Dictionary<string, string> value)
+	internal unsafe static DictionaryHandle* SetDictionary(DictionaryHandle* self, Dictionary<string, string> value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3663,7 +3663,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static EventWaitHandle GetEventWaitHandle(aaf* self)
+	internal unsafe static EventWaitHandle GetEventWaitHandle(EventWaitHandleHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3672,7 +3672,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeEventWaitHandle(aaf* self)
+	internal unsafe static void FreeEventWaitHandle(EventWaitHandleHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3680,7 +3680,7 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static aaf* SetEventWaitHandle(aaf* self, EventWaitHandle value)
+	internal unsafe static EventWaitHandleHandle* SetEventWaitHandle(EventWaitHandleHandle* self, EventWaitHandle value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3688,7 +3688,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static WebSocketSharp.WebSocket GetWebSocket(aag* self)
+	internal unsafe static WebSocketSharp.WebSocket GetWebSocket(WebSocketHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3696,7 +3696,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static WebSocketSharp.WebSocket GetWebSocketAlt(aag* self)
+	internal unsafe static WebSocketSharp.WebSocket GetWebSocketAlt(WebSocketHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3705,7 +3705,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static aag* SetWebSocket(aag* self, WebSocketSharp.WebSocket value)
+	internal unsafe static WebSocketHandle* SetWebSocket(WebSocketHandle* self, WebSocketSharp.WebSocket value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3715,7 +3715,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeWebSocketHandle(aag* self)
+	internal unsafe static void FreeWebSocketHandle(WebSocketHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3723,7 +3723,7 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static aag* AllocWebSocket(aag* self, WebSocketSharp.WebSocket value)
+	internal unsafe static WebSocketHandle* AllocWebSocket(WebSocketHandle* self, WebSocketSharp.WebSocket value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3731,7 +3731,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static CallbackHelper GetCallbackHelper(aah* self)
+	internal unsafe static CallbackHelper GetCallbackHelper(CallbackHelperHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3740,7 +3740,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeCallbackHelperHandle(aah* self)
+	internal unsafe static void FreeCallbackHelperHandle(CallbackHelperHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3748,7 +3748,7 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static aah* SetCallbackHelper(aah* self, CallbackHelper value)
+	internal unsafe static CallbackHelperHandle* SetCallbackHelper(CallbackHelperHandle* self, CallbackHelper value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3872,10 +3872,10 @@ internal partial class Module1
 	internal unsafe static control_lib.lua.net_socket_t* ConstructNetSocket(control_lib.lua.net_socket_t* self)
 	{
 		*self = default(control_lib.lua.net_socket_t);
-		SetTcpClient((ie*)((byte*)self + 8), null);
-		SetNetworkStream((ic*)((byte*)self + 16), null);
-		SetSslStream((aac*)((byte*)self + 24), null);
-		SetCallbackInfoSsl((aad*)((byte*)self + 32), null);
+		SetTcpClient((TcpClientHandle*)((byte*)self + 8), null);
+		SetNetworkStream((NetworkStreamHandle*)((byte*)self + 16), null);
+		SetSslStream((SslStreamHandle*)((byte*)self + 24), null);
+		SetCallbackInfoSsl((CallbackInfoSslHandle*)((byte*)self + 32), null);
 		return self;
 	}
 
@@ -3912,13 +3912,13 @@ internal partial class Module1
 	internal unsafe static control_lib.lua.net_socket_server_t* ConstructNetSocketServer(control_lib.lua.net_socket_server_t* self)
 	{
 		*self = default(control_lib.lua.net_socket_server_t);
-		SetTcpListener((aap*)((byte*)self + 8), null);
-		AllocAutoResetEventHandle((aaq*)((byte*)self + 16));
+		SetTcpListener((TcpListenerHandle*)((byte*)self + 8), null);
+		AllocAutoResetEventHandle((AutoResetEventHandle*)((byte*)self + 16));
 		return self;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static TcpListener GetTcpListener(aap* self)
+	internal unsafe static TcpListener GetTcpListener(TcpListenerHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3926,7 +3926,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static TcpListener GetTcpListenerAlt(aap* self)
+	internal unsafe static TcpListener GetTcpListenerAlt(TcpListenerHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3935,7 +3935,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static aap* AssignTcpListener(aap* self, TcpListener value)
+	internal unsafe static TcpListenerHandle* AssignTcpListener(TcpListenerHandle* self, TcpListener value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3945,7 +3945,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeTcpListenerHandle(aap* self)
+	internal unsafe static void FreeTcpListenerHandle(TcpListenerHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3953,7 +3953,7 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static aap* SetTcpListener(aap* self, TcpListener value)
+	internal unsafe static TcpListenerHandle* SetTcpListener(TcpListenerHandle* self, TcpListener value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();
@@ -3961,7 +3961,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static AutoResetEvent GetAutoResetEvent(aaq* self)
+	internal unsafe static AutoResetEvent GetAutoResetEvent(AutoResetEventHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3969,7 +3969,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static AutoResetEvent GetAutoResetEventAlt(aaq* self)
+	internal unsafe static AutoResetEvent GetAutoResetEventAlt(AutoResetEventHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3978,7 +3978,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static aaq* AssignAutoResetEvent(aaq* self, AutoResetEvent value)
+	internal unsafe static AutoResetEventHandle* AssignAutoResetEvent(AutoResetEventHandle* self, AutoResetEvent value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3988,7 +3988,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeAutoResetEventHandle(aaq* self)
+	internal unsafe static void FreeAutoResetEventHandle(AutoResetEventHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3998,7 +3998,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static aaq* AllocAutoResetEventHandle(aaq* self)
+	internal unsafe static AutoResetEventHandle* AllocAutoResetEventHandle(AutoResetEventHandle* self)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)self = ptr.ToInt64();
@@ -4006,7 +4006,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ReaderWriterLock GetReaderWriterLockAlt(ib* self)
+	internal unsafe static ReaderWriterLock GetReaderWriterLockAlt(ReaderWriterLockHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4143,7 +4143,7 @@ internal partial class Module1
 	{
 		// Set the message before the work, so a failure inside InitializeDefaultDomain reports
 		// this stage.
-		SetLoadMessage((aau*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetLoadMessage((LoadMessageHandle*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		InitializeDefaultDomain();
 	}
 
@@ -4165,7 +4165,7 @@ internal partial class Module1
 	internal unsafe static void RegisterUnloadSupport(LanguageSupport* self)
 	{
 		// Records the stage for error reporting before the unload handler is hooked up.
-		SetLoadMessage((aau*)self, "The C++ module failed to load during registration for the unload events.\n");
+		SetLoadMessage((LoadMessageHandle*)self, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUninitializer(new EventHandler(OnAppDomainUnload));
 	}
 
@@ -4309,7 +4309,7 @@ internal partial class Module1
 	{
 		// Allocates an empty handle slot for the load message. SetLoadMessage retargets it and
 		// does not allocate.
-		AllocLoadMessageHandle((aau*)self);
+		AllocLoadMessageHandle((LoadMessageHandle*)self);
 		return self;
 	}
 
@@ -4317,7 +4317,7 @@ internal partial class Module1
 	internal unsafe static void DestroyLanguageSupport(LanguageSupport* self)
 	{
 		// Must run once per ConstructLanguageSupport, or the message handle would stay allocated.
-		FreeLoadMessageHandle((aau*)self);
+		FreeLoadMessageHandle((LoadMessageHandle*)self);
 	}
 
 	[DebuggerStepThrough]
@@ -4331,7 +4331,7 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetLoadMessage((aau*)self, "The C++ module failed to load.\n");
+			SetLoadMessage((LoadMessageHandle*)self, "The C++ module failed to load.\n");
 			// The increment sits in an empty try's finally inside a constrained region. A thread
 			// abort therefore cannot land between the increment and setting the flag.
 			RuntimeHelpers.PrepareConstrainedRegions();
@@ -4355,7 +4355,7 @@ internal partial class Module1
 			}
 			// This always throws. The load failure surfaces as a ModuleLoadException that carries
 			// the current load message.
-			ThrowModuleLoadFailureWithInner(GetLoadMessage((aau*)self), innerException);
+			ThrowModuleLoadFailureWithInner(GetLoadMessage((LoadMessageHandle*)self), innerException);
 		}
 		catch
 		{
@@ -4363,7 +4363,7 @@ internal partial class Module1
 			{
 				UnregisterModuleLoad(self, null);
 			}
-			ThrowModuleLoadFailureWithInner(GetLoadMessage((aau*)self), null);
+			ThrowModuleLoadFailureWithInner(GetLoadMessage((LoadMessageHandle*)self), null);
 		}
 	}
 
@@ -4376,13 +4376,13 @@ internal partial class Module1
 		{
 			InitializeDefaultDomainSupport(self);
 		}
-		SetLoadMessage((aau*)self, "The C++ module failed to load during process initialization.\n");
+		SetLoadMessage((LoadMessageHandle*)self, "The C++ module failed to load during process initialization.\n");
 		if (!IsNativeStartupDone)
 		{
 			_initatexit_m();
 			IsNativeStartupDone = true;
 		}
-		SetLoadMessage((aau*)self, "The C++ module failed to load during appdomain initialization.\n");
+		SetLoadMessage((LoadMessageHandle*)self, "The C++ module failed to load during appdomain initialization.\n");
 		_initatexit_app_domain();
 		ExitRegisterCount = 1;
 		IsDomainStarted = true;
@@ -4391,7 +4391,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GetLoadMessage(aau* self)
+	internal unsafe static string GetLoadMessage(LoadMessageHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4400,7 +4400,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static aau* SetLoadMessage(aau* self, string value)
+	internal unsafe static LoadMessageHandle* SetLoadMessage(LoadMessageHandle* self, string value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4410,7 +4410,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeLoadMessageHandle(aau* self)
+	internal unsafe static void FreeLoadMessageHandle(LoadMessageHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4420,7 +4420,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static aau* AllocLoadMessageHandle(aau* self)
+	internal unsafe static LoadMessageHandle* AllocLoadMessageHandle(LoadMessageHandle* self)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)self = ptr.ToInt64();
@@ -4691,13 +4691,13 @@ internal partial class Module1
 		// byte at +16 the blocking-read choice.
 		*self = default(control_lib.lua.win_serial_t);
 		SerialPort port = new SerialPort(new string(port_name));
-		AssignSerialPort(AllocSerialPortHandle((abm*)((byte*)self + 8)), port);
+		AssignSerialPort(AllocSerialPortHandle((SerialPortHandle*)((byte*)self + 8)), port);
 		*(bool*)((byte*)self + 16) = b_blocking_read;
 		return self;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static SerialPort GetSerialPort(abm* self)
+	internal unsafe static SerialPort GetSerialPort(SerialPortHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4705,7 +4705,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static SerialPort GetSerialPortAlt(abm* self)
+	internal unsafe static SerialPort GetSerialPortAlt(SerialPortHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4714,7 +4714,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static abm* AssignSerialPort(abm* self, SerialPort value)
+	internal unsafe static SerialPortHandle* AssignSerialPort(SerialPortHandle* self, SerialPort value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4724,7 +4724,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeSerialPortHandle(abm* self)
+	internal unsafe static void FreeSerialPortHandle(SerialPortHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4734,7 +4734,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static abm* AllocSerialPortHandle(abm* self)
+	internal unsafe static SerialPortHandle* AllocSerialPortHandle(SerialPortHandle* self)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)self = ptr.ToInt64();
@@ -4773,7 +4773,7 @@ internal partial class Module1
 	internal unsafe static control_lib.lua.win_http_t* ConstructWinHttp(control_lib.lua.win_http_t* self)
 	{
 		*self = default(control_lib.lua.win_http_t);
-		AllocWebClientHandle((abx*)((byte*)self + 8));
+		AllocWebClientHandle((WebClientHandle*)((byte*)self + 8));
 		return self;
 	}
 
@@ -4810,7 +4810,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static WebClient GetWebClient(abx* self)
+	internal unsafe static WebClient GetWebClient(WebClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4819,7 +4819,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static abx* AssignWebClient(abx* self, WebClient value)
+	internal unsafe static WebClientHandle* AssignWebClient(WebClientHandle* self, WebClient value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4829,7 +4829,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeWebClientHandle(abx* self)
+	internal unsafe static void FreeWebClientHandle(WebClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4839,7 +4839,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static abx* AllocWebClientHandle(abx* self)
+	internal unsafe static WebClientHandle* AllocWebClientHandle(WebClientHandle* self)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
 		*(long*)self = ptr.ToInt64();
@@ -4953,12 +4953,12 @@ internal partial class Module1
 	internal unsafe static control_lib.lua.udp_socket_t* ConstructUdpSocket(control_lib.lua.udp_socket_t* self)
 	{
 		*self = default(control_lib.lua.udp_socket_t);
-		SetUdpClient((abz*)((byte*)self + 8), null);
+		SetUdpClient((UdpClientHandle*)((byte*)self + 8), null);
 		return self;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static UdpClient GetUdpClient(abz* self)
+	internal unsafe static UdpClient GetUdpClient(UdpClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4966,7 +4966,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static UdpClient GetUdpClientAlt(abz* self)
+	internal unsafe static UdpClient GetUdpClientAlt(UdpClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4975,7 +4975,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static abz* AssignUdpClient(abz* self, UdpClient value)
+	internal unsafe static UdpClientHandle* AssignUdpClient(UdpClientHandle* self, UdpClient value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4985,7 +4985,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeUdpClientHandle(abz* self)
+	internal unsafe static void FreeUdpClientHandle(UdpClientHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -4993,7 +4993,7 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static abz* SetUdpClient(abz* self, UdpClient value)
+	internal unsafe static UdpClientHandle* SetUdpClient(UdpClientHandle* self, UdpClient value)
 	{
 		IntPtr ptr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)self = ptr.ToInt64();

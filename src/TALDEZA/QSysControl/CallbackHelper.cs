@@ -1,7 +1,7 @@
 namespace TALDEZA.QSysControl
 {
     /// <summary>
-    /// Managed callback helper that native code holds through an aah slot.
+    /// Managed callback helper that native code holds through a CallbackHelperHandle.
     /// </summary>
     internal class CallbackHelper
     {

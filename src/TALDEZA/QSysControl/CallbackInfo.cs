@@ -1,7 +1,7 @@
 namespace TALDEZA.QSysControl
 {
     /// <summary>
-    /// Managed callback data that native code holds through an ig slot.
+    /// Managed callback data that native code holds through a CallbackInfoHandle.
     /// </summary>
     internal class CallbackInfo
     {

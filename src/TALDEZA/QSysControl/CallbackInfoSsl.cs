@@ -1,7 +1,7 @@
 namespace TALDEZA.QSysControl
 {
     /// <summary>
-    /// Managed TLS callback data that native code holds through an aad slot.
+    /// Managed TLS callback data that native code holds through a CallbackInfoSslHandle.
     /// </summary>
     internal class CallbackInfoSsl
     {

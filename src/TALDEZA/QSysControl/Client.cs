@@ -1,7 +1,7 @@
 namespace TALDEZA.QSysControl
 {
     /// <summary>
-    /// A managed client that native code holds through a cm slot.
+    /// A managed client that native code holds through a ClientHandle.
     /// </summary>
     internal class Client
     {

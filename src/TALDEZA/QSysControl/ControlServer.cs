@@ -1,7 +1,7 @@
 namespace TALDEZA.QSysControl
 {
     /// <summary>
-    /// The managed control server that native code holds through an lf slot.
+    /// The managed control server that native code holds through a ControlServerHandle.
     /// </summary>
     internal class ControlServer
     {

@@ -1,7 +1,7 @@
 namespace TALDEZA.QSysControl
 {
     /// <summary>
-    /// A communication error that native code holds through a co slot.
+    /// A communication error that native code holds through a CommErrorHandle.
     /// </summary>
     internal interface ICommError
     {

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds one GCHandle to a CallbackInfo; the handle's value fills the 8 bytes and 0 means none.
+    /// Opaque critical-section state; native code reaches it through its fixed address.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ig
+    internal struct CriticalSectionState
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds one GCHandle to the AutoResetEvent of a net_socket_server_t; the handle's value fills the 8 bytes and 0 means none.
+    /// Holds one GCHandle to the EventWaitHandle of a WebSocket; the handle's value fills the 8 bytes and 0 means none.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct aaq
+    internal struct EventWaitHandleHandle
     {
         private long pad;
     }

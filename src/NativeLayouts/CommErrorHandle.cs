@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Opaque process-wide lock state; native code reaches it through its fixed address.
+    /// Holds one GCHandle to an ICommError; the handle's value fills the 8 bytes and 0 means none.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ho
+    internal struct CommErrorHandle
     {
         private long pad;
     }

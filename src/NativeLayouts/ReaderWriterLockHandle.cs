@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds one GCHandle to the TcpListener of a net_socket_server_t; the handle's value fills the 8 bytes and 0 means none.
+    /// Holds one GCHandle to a ReaderWriterLock; the handle's value fills the 8 bytes and 0 means none.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct aap
+    internal struct ReaderWriterLockHandle
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds one GCHandle to the load-failure message of LanguageSupport; the handle's value fills the 8 bytes and 0 means none.
+    /// Holds one GCHandle to a ControlServer; the handle's value fills the 8 bytes and 0 means none.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct aau
+    internal struct ControlServerHandle
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds one GCHandle to the NetworkStream of a net_socket_t; the handle's value fills the 8 bytes and 0 means none.
+    /// Holds one GCHandle to the WebClient of a win_http_t; the handle's value fills the 8 bytes and 0 means none.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ic
+    internal struct WebClientHandle
     {
         private long pad;
     }

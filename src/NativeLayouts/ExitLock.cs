@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Opaque critical-section state; native code reaches it through its fixed address.
+    /// Opaque process-wide lock state; native code reaches it through its fixed address.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct fx
+    internal struct ExitLock
     {
         private long pad;
     }

@@ -9,7 +9,7 @@ namespace NativeLayouts
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct cm
+    internal struct ClientHandle
     {
         private long pad;
     }
