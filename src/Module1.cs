@@ -1497,19 +1497,19 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static void DestroyStringStub(du* self)
+	internal unsafe static void DestroyStringStub(StringStorage* self)
 	{
 	}
 
-	internal unsafe static void DestroyExceptionStub(dy* self)
+	internal unsafe static void DestroyExceptionStub(ExceptionString* self)
 	{
 	}
 
-	internal unsafe static void DestroyVectorBaseStub(ed* self)
+	internal unsafe static void DestroyStringValueStub(NarrowStringValue* self)
 	{
 	}
 
-	internal unsafe static void DestroyBufferStub(ed._Bxty* self)
+	internal unsafe static void DestroyBufferStub(NarrowStringValue._Bxty* self)
 	{
 	}
 
@@ -1518,27 +1518,27 @@ internal partial class Module1
 		return other;
 	}
 
-	internal unsafe static ef* GetStringAllocator(du* self)
+	internal unsafe static ef* GetStringAllocator(StringStorage* self)
 	{
 		return (ef*)self;
 	}
 
-	internal unsafe static ef* GetStringAllocatorAlt(du* self)
+	internal unsafe static ef* GetStringAllocatorAlt(StringStorage* self)
 	{
 		return (ef*)self;
 	}
 
-	internal unsafe static ec* GetStreamContainer(dt* self)
+	internal unsafe static WideStringValue* GetStreamContainer(WideString* self)
 	{
-		return (ec*)self;
+		return (WideStringValue*)self;
 	}
 
-	internal unsafe static ef* GetExceptionAllocator(dy* self)
+	internal unsafe static ef* GetExceptionAllocator(ExceptionString* self)
 	{
 		return (ef*)self;
 	}
 
-	internal unsafe static ef* GetExceptionAllocatorAlt(dy* self)
+	internal unsafe static ef* GetExceptionAllocatorAlt(ExceptionString* self)
 	{
 		return (ef*)self;
 	}
@@ -1553,37 +1553,37 @@ internal partial class Module1
 		DeallocateBlock(ptr, count, 1uL);
 	}
 
-	internal unsafe static ed._Bxty* GetStringBuffer(du* self)
+	internal unsafe static NarrowStringValue._Bxty* GetStringBuffer(StringStorage* self)
 	{
-		return (ed._Bxty*)self;
+		return (NarrowStringValue._Bxty*)self;
 	}
 
-	internal unsafe static ed* GetStringValue(du* self)
+	internal unsafe static NarrowStringValue* GetStringValue(StringStorage* self)
 	{
-		return (ed*)self;
+		return (NarrowStringValue*)self;
 	}
 
-	internal unsafe static ed* GetStringValueAlt(du* self)
+	internal unsafe static NarrowStringValue* GetStringValueAlt(StringStorage* self)
 	{
-		return (ed*)self;
+		return (NarrowStringValue*)self;
 	}
 
-	internal unsafe static ec* GetStringStreamContainer(dx* self)
+	internal unsafe static WideStringValue* GetStringStreamContainer(StringStreamString* self)
 	{
-		return (ec*)self;
+		return (WideStringValue*)self;
 	}
 
-	internal unsafe static ed* GetExceptionValue(dy* self)
+	internal unsafe static NarrowStringValue* GetExceptionValue(ExceptionString* self)
 	{
-		return (ed*)self;
+		return (NarrowStringValue*)self;
 	}
 
-	internal unsafe static ed* GetExceptionValueAlt(dy* self)
+	internal unsafe static NarrowStringValue* GetExceptionValueAlt(ExceptionString* self)
 	{
-		return (ed*)self;
+		return (NarrowStringValue*)self;
 	}
 
-	internal unsafe static ulong GetMaxSizeCc(cc* self)
+	internal unsafe static ulong GetMaxSize(NarrowString* self)
 	{
 		// One below ulong.MaxValue, leaving room for a terminating byte in a 1-byte-element
 		// buffer.
@@ -1705,7 +1705,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ed._Bxty* PassBuffer(ed._Bxty* self)
+	internal unsafe static NarrowStringValue._Bxty* PassBuffer(NarrowStringValue._Bxty* self)
 	{
 		return self;
 	}
@@ -2239,11 +2239,11 @@ internal partial class Module1
 	{
 		// first, last and end are the vector's three pointers. A vector without storage has
 		// nothing to release.
-		cc** pointers = (cc**)self;
+		NarrowString** pointers = (NarrowString**)self;
 		if (*pointers != null)
 		{
-			DestroyCcRange((qu*)self, *pointers, pointers[1]);
-			DeallocateCcRange((qu*)self, *pointers, (ulong)(pointers[2] - *pointers));
+			DestroyStringRange((qu*)self, *pointers, pointers[1]);
+			DeallocateStringRange((qu*)self, *pointers, (ulong)(pointers[2] - *pointers));
 			pointers[0] = null;
 			pointers[1] = null;
 			pointers[2] = null;
@@ -2258,10 +2258,10 @@ internal partial class Module1
 		return *(long*)self != *(long*)other;
 	}
 
-	internal unsafe static cc* GetIteratorValue(ko* self)
+	internal unsafe static NarrowString* GetIteratorValue(ko* self)
 	{
 		// The node's value starts 16 bytes in, after the node's two 8-byte link fields.
-		return (cc*)(*(long*)self + 16L);
+		return (NarrowString*)(*(long*)self + 16L);
 	}
 
 	internal unsafe static ko* GetBeginIterator(cn* self, ko* result)
@@ -2270,7 +2270,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static cc* AssignCc(cc* self, cc* other)
+	internal unsafe static NarrowString* AssignString(NarrowString* self, NarrowString* other)
 	{
 		// Self-assignment is skipped. Otherwise TidyStorage would release the storage that
 		// AssignStorage is about to copy from.
@@ -2282,7 +2282,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void TidyStorage(cc* self, bool built, ulong newSize)
+	internal unsafe static void TidyStorage(NarrowString* self, bool built, ulong newSize)
 	{
 		// A built string on the heap keeps its first newSize characters inline and gives its heap
 		// block back. Either way the string ends up inline, with capacity 15 and length newSize.
@@ -2298,7 +2298,7 @@ internal partial class Module1
 		*((sbyte*)self + newSize) = 0;
 	}
 
-	internal unsafe static void AssignStorage(cc* self, cc* other)
+	internal unsafe static void AssignStorage(NarrowString* self, NarrowString* other)
 	{
 		// Copies other's text with its terminating 0. Text longer than 15 characters gets a heap
 		// block of its own; shorter text stays inline.
@@ -2329,15 +2329,15 @@ internal partial class Module1
 		DeallocateBlock((void*)*(long*)self, 1uL, 48uL);
 	}
 
-	internal unsafe static void DestroyStreamStub(dt* self)
+	internal unsafe static void DestroyStreamStub(WideString* self)
 	{
 	}
 
-	internal unsafe static void DestroyStringStreamStub(dx* self)
+	internal unsafe static void DestroyStringStreamStub(StringStreamString* self)
 	{
 	}
 
-	internal unsafe static void DestroyContainerStub(ec* self)
+	internal unsafe static void DestroyContainerStub(WideStringValue* self)
 	{
 	}
 
@@ -2357,14 +2357,14 @@ internal partial class Module1
 		*(long*)((byte*)self + 56) = 0L;
 	}
 
-	internal unsafe static cc** GetQtPointer(qt* self)
+	internal unsafe static NarrowString** GetQtPointer(qt* self)
 	{
-		return (cc**)self;
+		return (NarrowString**)self;
 	}
 
-	internal unsafe static cc** GetQtPointerAlt(qt* self)
+	internal unsafe static NarrowString** GetQtPointerAlt(qt* self)
 	{
-		return (cc**)self;
+		return (NarrowString**)self;
 	}
 
 	internal unsafe static qu* GetQtAllocator(qt* self)
@@ -2435,7 +2435,7 @@ internal partial class Module1
 			while (node != null && node != head)
 			{
 				ek* next = *GetNodeLink(node);
-				TidyStorage((cc*)((byte*)node + 16), true, 0uL);
+				TidyStorage((NarrowString*)((byte*)node + 16), true, 0uL);
 				DeallocateEeNode((ee*)self, node);
 				node = next;
 			}
@@ -2445,7 +2445,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyContainerBufferStub(ec._Bxty* self)
+	internal unsafe static void DestroyContainerBufferStub(WideStringValue._Bxty* self)
 	{
 	}
 
@@ -2453,17 +2453,17 @@ internal partial class Module1
 	/// This is a distance in elements only because string elements are 1 byte. For example,
 	/// pointers 0x1010 and 0x1000 give 16.
 	/// </summary>
-	internal unsafe static long ConstIteratorDistance(jk* self, jk* other)
+	internal unsafe static long ConstIteratorDistance(ConstStringIterator* self, ConstStringIterator* other)
 	{
 		return *(long*)self - *(long*)other;
 	}
 
-	internal unsafe static sbyte* GetStringIteratorPointer(jj* self)
+	internal unsafe static sbyte* GetStringIteratorPointer(StringIterator* self)
 	{
 		return (sbyte*)*(long*)self;
 	}
 
-	internal unsafe static jj* InitStringIterator(jj* self, sbyte* position, _Container_base0* owner)
+	internal unsafe static StringIterator* InitStringIterator(StringIterator* self, sbyte* position, _Container_base0* owner)
 	{
 		*(long*)self = (long)position;
 		return self;
@@ -2474,7 +2474,7 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static void ConstructStringStub(du* self, ef* allocator)
+	internal unsafe static void ConstructStringStub(StringStorage* self, ef* allocator)
 	{
 	}
 
@@ -2546,7 +2546,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DeallocateCcRange(qu* self, cc* ptr, ulong count)
+	internal unsafe static void DeallocateStringRange(qu* self, NarrowString* ptr, ulong count)
 	{
 		// Elements are 32 bytes each. For example, 3 elements release a 96-byte block.
 		DeallocateBlock(ptr, count, 32uL);
@@ -2582,36 +2582,36 @@ internal partial class Module1
 		return other;
 	}
 
-	internal unsafe static ec._Bxty* GetStreamBuffer(dt* self)
+	internal unsafe static WideStringValue._Bxty* GetStreamBuffer(WideString* self)
 	{
-		return (ec._Bxty*)self;
+		return (WideStringValue._Bxty*)self;
 	}
 
-	internal unsafe static ec* GetStreamContainerAlt(dt* self)
+	internal unsafe static WideStringValue* GetStreamContainerAlt(WideString* self)
 	{
-		return (ec*)self;
+		return (WideStringValue*)self;
 	}
 
-	internal unsafe static ep* GetStreamAllocator(dt* self)
-	{
-		return (ep*)self;
-	}
-
-	internal unsafe static ep* GetStreamAllocatorAlt(dt* self)
+	internal unsafe static ep* GetStreamAllocator(WideString* self)
 	{
 		return (ep*)self;
 	}
 
-	internal unsafe static void CompatibleIteratorStub(jk* self, jk* other)
+	internal unsafe static ep* GetStreamAllocatorAlt(WideString* self)
+	{
+		return (ep*)self;
+	}
+
+	internal unsafe static void CompatibleIteratorStub(ConstStringIterator* self, ConstStringIterator* other)
 	{
 	}
 
-	internal unsafe static sbyte* GetConstStringIteratorPointer(jk* self)
+	internal unsafe static sbyte* GetConstStringIteratorPointer(ConstStringIterator* self)
 	{
 		return (sbyte*)*(long*)self;
 	}
 
-	internal unsafe static jk* InitConstStringIterator(jk* self, sbyte* position, _Container_base0* owner)
+	internal unsafe static ConstStringIterator* InitConstStringIterator(ConstStringIterator* self, sbyte* position, _Container_base0* owner)
 	{
 		*(long*)self = (long)position;
 		return self;
@@ -2674,7 +2674,7 @@ internal partial class Module1
 		return (qu*)self;
 	}
 
-	internal unsafe static NativeRecord8Byte16* InitVectorIterator(NativeRecord8Byte16* self, cc* position, _Container_base0* owner)
+	internal unsafe static NativeRecord8Byte16* InitVectorIterator(NativeRecord8Byte16* self, NarrowString* position, _Container_base0* owner)
 	{
 		*(long*)self = (long)position;
 		return self;
@@ -2700,9 +2700,9 @@ internal partial class Module1
 		return 576460752303423487uL;
 	}
 
-	internal unsafe static cc* AllocateCcRange(qu* self, ulong count)
+	internal unsafe static NarrowString* AllocateStringRange(qu* self, ulong count)
 	{
-		return (cc*)AllocateBlock(count, 32uL, true);
+		return (NarrowString*)AllocateBlock(count, 32uL, true);
 	}
 
 	internal unsafe static ew* GetEeAllocator(ee* self)
@@ -2726,22 +2726,22 @@ internal partial class Module1
 		return node;
 	}
 
-	internal unsafe static void DeallocateCcRangeVb(vb* self, cc* ptr, ulong count)
+	internal unsafe static void DeallocateStringRangeVb(vb* self, NarrowString* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 32uL);
 	}
 
-	internal unsafe static ec* GetStringStreamContainerAlt(dx* self)
+	internal unsafe static WideStringValue* GetStringStreamContainerAlt(StringStreamString* self)
 	{
-		return (ec*)self;
+		return (WideStringValue*)self;
 	}
 
-	internal unsafe static ep* GetStringStreamAllocator(dx* self)
+	internal unsafe static ep* GetStringStreamAllocator(StringStreamString* self)
 	{
 		return (ep*)self;
 	}
 
-	internal unsafe static ep* GetStringStreamAllocatorAlt(dx* self)
+	internal unsafe static ep* GetStringStreamAllocatorAlt(StringStreamString* self)
 	{
 		return (ep*)self;
 	}
@@ -2752,7 +2752,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ConstIteratorEqual(jk* self, jk* other)
+	internal unsafe static bool ConstIteratorEqual(ConstStringIterator* self, ConstStringIterator* other)
 	{
 		return *(long*)self == *(long*)other;
 	}
@@ -2809,9 +2809,9 @@ internal partial class Module1
 		return 576460752303423487uL;
 	}
 
-	internal unsafe static cc* AllocateCcRangeVb(vb* self, ulong count)
+	internal unsafe static NarrowString* AllocateStringRangeVb(vb* self, ulong count)
 	{
-		return (cc*)AllocateBlock(count, 32uL, true);
+		return (NarrowString*)AllocateBlock(count, 32uL, true);
 	}
 
 	[SpecialName]
@@ -2871,17 +2871,17 @@ internal partial class Module1
 		return 9223372036854775807uL;
 	}
 
-	internal unsafe static cc* PassCcPointer(cc* ptr)
+	internal unsafe static NarrowString* PassStringPointer(NarrowString* ptr)
 	{
 		return ptr;
 	}
 
-	internal unsafe static cc* PassCcValue(cc* value)
+	internal unsafe static NarrowString* PassStringValue(NarrowString* value)
 	{
 		return value;
 	}
 
-	internal unsafe static cc* PassCcArgument(cc* arg)
+	internal unsafe static NarrowString* PassStringArgument(NarrowString* arg)
 	{
 		return arg;
 	}
@@ -2899,19 +2899,19 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static cc* MoveRange(no* self, NativeRecord8Byte16 first, NativeRecord8Byte16 last, cc* ptr)
+	internal unsafe static NarrowString* MoveRange(no* self, NativeRecord8Byte16 first, NativeRecord8Byte16 last, NarrowString* ptr)
 	{
 		// Moves a range of 32-byte elements into ptr and returns the new end. The vector itself
 		// serves as the allocator.
 		return MoveRangeKd(first, last, ptr, (qu*)self);
 	}
 
-	internal unsafe static cc* MoveRangeKd(NativeRecord8Byte16 first, NativeRecord8Byte16 last, cc* dest, qu* allocator)
+	internal unsafe static NarrowString* MoveRangeKd(NativeRecord8Byte16 first, NativeRecord8Byte16 last, NarrowString* dest, qu* allocator)
 	{
 		// Each string's 32 bytes move into dest as they are, so heap text changes owner without a
 		// copy. The source is left an empty inline string.
-		cc* end = GetVectorIteratorPointer(&last);
-		for (cc* source = GetVectorIteratorPointer(&first); source != end; source++)
+		NarrowString* end = GetVectorIteratorPointer(&last);
+		for (NarrowString* source = GetVectorIteratorPointer(&first); source != end; source++)
 		{
 			*dest = *source;
 			TidyStorage(source, false, 0uL);
@@ -3017,12 +3017,12 @@ internal partial class Module1
 		return 384307168202282325uL;
 	}
 
-	internal unsafe static ec._Bxty* PassContainerBuffer(ec._Bxty* self)
+	internal unsafe static WideStringValue._Bxty* PassContainerBuffer(WideStringValue._Bxty* self)
 	{
 		return self;
 	}
 
-	internal unsafe static long StringIteratorDistance(jj* self, jk* other)
+	internal unsafe static long StringIteratorDistance(StringIterator* self, ConstStringIterator* other)
 	{
 		return *(long*)self - *(long*)other;
 	}
@@ -3161,17 +3161,17 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static cc* PassCcArgumentAlt(cc* arg)
+	internal unsafe static NarrowString* PassStringArgumentAlt(NarrowString* arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static cc* PassCcSource(cc* source)
+	internal unsafe static NarrowString* PassStringSource(NarrowString* source)
 	{
 		return source;
 	}
 
-	internal unsafe static cc** StoreCcPointer(cc** destination, cc* source)
+	internal unsafe static NarrowString** StoreStringPointer(NarrowString** destination, NarrowString* source)
 	{
 		*(long*)destination = (long)source;
 		return destination;
@@ -3213,9 +3213,9 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static cc* GetVectorIteratorPointer(NativeRecord8Byte16* self)
+	internal unsafe static NarrowString* GetVectorIteratorPointer(NativeRecord8Byte16* self)
 	{
-		return (cc*)*(long*)self;
+		return (NarrowString*)*(long*)self;
 	}
 
 	internal unsafe static ew* SelectAllocatorEw(ew* self, ew* other, _Nil tag)
@@ -3256,7 +3256,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyCcRange(qu* self, cc* first, cc* last)
+	internal unsafe static void DestroyStringRange(qu* self, NarrowString* first, NarrowString* last)
 	{
 		DestroyRangeVb((vb*)self, first, last);
 	}
@@ -3271,7 +3271,7 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static void DestroyCcRangeVb(vb* allocator, cc* first, cc* last)
+	internal unsafe static void DestroyStringRangeVb(vb* allocator, NarrowString* first, NarrowString* last)
 	{
 		DestroyRangeVb(allocator, first, last);
 	}
@@ -3286,26 +3286,26 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static void DestroyCcRangeEw(ew* self, cc* first, cc* last)
+	internal unsafe static void DestroyStringRangeEw(ew* self, NarrowString* first, NarrowString* last)
 	{
 		DestroyRangeFc((fc*)self, first, last);
 	}
 
-	internal unsafe static void DestroyCcRangeFc(fc* allocator, cc* first, cc* last)
+	internal unsafe static void DestroyStringRangeFc(fc* allocator, NarrowString* first, NarrowString* last)
 	{
 		DestroyRangeFc(allocator, first, last);
 	}
 
-	internal unsafe static void DestroyRangeVb(vb* allocator, cc* first, cc* last)
+	internal unsafe static void DestroyRangeVb(vb* allocator, NarrowString* first, NarrowString* last)
 	{
 		// Destroying a string gives its heap block back, if it has one.
-		for (cc* item = first; item != last; item++)
+		for (NarrowString* item = first; item != last; item++)
 		{
 			TidyStorage(item, true, 0uL);
 		}
 	}
 
-	internal unsafe static void DestroyRangeFc(fc* allocator, cc* first, cc* last)
+	internal unsafe static void DestroyRangeFc(fc* allocator, NarrowString* first, NarrowString* last)
 	{
 		DestroyRangeVb((vb*)allocator, first, last);
 	}
@@ -3455,11 +3455,11 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void ResponseHandlerIdStub(ResponseHandler* self, cc* id)
+	internal unsafe static void ResponseHandlerIdStub(ResponseHandler* self, NarrowString* id)
 	{
 	}
 
-	internal unsafe static void ResponseHandlerDataStub(ResponseHandler* self, cc* id, cc* data)
+	internal unsafe static void ResponseHandlerDataStub(ResponseHandler* self, NarrowString* id, NarrowString* data)
 	{
 	}
 
@@ -3488,7 +3488,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ResponseHandlerIdStubAlt(ResponseHandler* self, cc* id)
+	internal unsafe static void ResponseHandlerIdStubAlt(ResponseHandler* self, NarrowString* id)
 	{
 	}
 
@@ -3755,12 +3755,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void TidyString(cc* self, ulong newSize)
+	internal unsafe static void TidyString(NarrowString* self, ulong newSize)
 	{
 		TidyString(self, newSize, 0);
 	}
 
-	internal unsafe static void TidyString(cc* self, ulong newSize, sbyte ch)
+	internal unsafe static void TidyString(NarrowString* self, ulong newSize, sbyte ch)
 	{
 		// Cuts the text to newSize characters or pads it with ch up to newSize. Text that no longer
 		// fits moves to a heap block of newSize characters.
@@ -3786,10 +3786,10 @@ internal partial class Module1
 		text[newSize] = 0;
 	}
 
-	internal unsafe static cc* GetNodeIteratorValue(yb* self)
+	internal unsafe static NarrowString* GetNodeIteratorValue(yb* self)
 	{
 		// Same layout as GetIteratorValue: the value is 16 bytes past the node start.
-		return (cc*)(*(long*)self + 16L);
+		return (NarrowString*)(*(long*)self + 16L);
 	}
 
 	internal unsafe static rg* GetTreeBegin(cn* self, rg* result)

@@ -16,7 +16,7 @@ public unsafe class NativeMemoryTests
 	/// <summary>
 	/// An empty inline string: capacity 15, length 0, text a lone 0.
 	/// </summary>
-	private static void Init(cc* text)
+	private static void Init(NarrowString* text)
 	{
 		Module1.TidyStorage(text, false, 0uL);
 	}
@@ -24,7 +24,7 @@ public unsafe class NativeMemoryTests
 	/// <summary>
 	/// A string's text, after checking that a 0 ends it.
 	/// </summary>
-	private static string Text(cc* text)
+	private static string Text(NarrowString* text)
 	{
 		ulong size = *(ulong*)((byte*)text + 16);
 		sbyte* chars = ((*(ulong*)((byte*)text + 24) > 15) ? (*(sbyte**)text) : ((sbyte*)text));
@@ -43,8 +43,8 @@ public unsafe class NativeMemoryTests
 		Module1.delete(chars, 40uL);
 		char* wide = Module1.AllocateWideChars(null, 3uL);
 		Module1.DeallocateWideChars(null, wide, 3uL);
-		cc* strings = Module1.AllocateCcRange(null, 2uL);
-		Module1.DeallocateCcRange(null, strings, 2uL);
+		NarrowString* strings = Module1.AllocateStringRange(null, 2uL);
+		Module1.DeallocateStringRange(null, strings, 2uL);
 		rw* treeNodes = Module1.AllocateTreeNodes(null, 2uL);
 		Module1.DeallocateTreeNodes(null, treeNodes, 2uL);
 		ek* listNodes = Module1.AllocateListNodes(null, 2uL);
@@ -52,7 +52,7 @@ public unsafe class NativeMemoryTests
 		Assert.True(Module1.AllocateChars(null, 0uL) == null);
 		Assert.True(Module1.AllocateListNodes(null, 0uL) == null);
 		// One element past each allocator's max size no longer fits in a byte count.
-		Assert.Throws<OverflowException>(() => { Module1.AllocateCcRange(null, Module1.GetMaxSizeQu(null, default) + 1); });
+		Assert.Throws<OverflowException>(() => { Module1.AllocateStringRange(null, Module1.GetMaxSizeQu(null, default) + 1); });
 		Assert.Throws<OverflowException>(() => { Module1.AllocateListNodes(null, Module1.GetMaxSizeEw(null, default) + 1); });
 		Assert.Throws<OverflowException>(() => { Module1.AllocateWideChars(null, Module1.GetMaxSizeEp(null, default) + 1); });
 	}
@@ -80,8 +80,8 @@ public unsafe class NativeMemoryTests
 	[Fact]
 	public void StringsCopyCutAndPadTheirText()
 	{
-		cc a;
-		cc b;
+		NarrowString a;
+		NarrowString b;
 		Init(&a);
 		Init(&b);
 		Module1.TidyString(&a, 3uL, (sbyte)'x');
@@ -89,31 +89,31 @@ public unsafe class NativeMemoryTests
 		// Padding past the 15 inline characters moves the text to the heap.
 		Module1.TidyString(&a, 18uL, (sbyte)'y');
 		Assert.Equal("xxxyyyyyyyyyyyyyyy", Text(&a));
-		Module1.AssignCc(&b, &a);
+		Module1.AssignString(&b, &a);
 		Assert.NotEqual(*(long*)&a, *(long*)&b);
 		Assert.Equal("xxxyyyyyyyyyyyyyyy", Text(&b));
-		Module1.AssignCc(&b, &b);
+		Module1.AssignString(&b, &b);
 		Assert.Equal("xxxyyyyyyyyyyyyyyy", Text(&b));
 		Module1.TidyString(&a, 2uL);
 		Assert.Equal("xx", Text(&a));
 		// Short text assigned over heap text is kept inline again.
-		Module1.AssignCc(&b, &a);
+		Module1.AssignString(&b, &a);
 		Assert.Equal("xx", Text(&b));
 		Assert.Equal(15uL, *(ulong*)((byte*)&b + 24));
-		Module1.DestroyCcRange(null, &a, &a + 1);
+		Module1.DestroyStringRange(null, &a, &a + 1);
 		Assert.Equal(15uL, *(ulong*)((byte*)&a + 24));
 	}
 
 	[Fact]
 	public void AVectorMovesItsStringsAndReleasesItsStorage()
 	{
-		cc* items = Module1.AllocateCcRange(null, 2uL);
+		NarrowString* items = Module1.AllocateStringRange(null, 2uL);
 		Init(items);
 		Init(items + 1);
 		Module1.TidyString(items, 20uL, (sbyte)'a');
 		Module1.TidyString(items + 1, 1uL, (sbyte)'b');
 		no vector;
-		cc** pointers = (cc**)&vector;
+		NarrowString** pointers = (NarrowString**)&vector;
 		pointers[0] = items;
 		pointers[1] = items + 2;
 		pointers[2] = items + 2;
@@ -121,7 +121,7 @@ public unsafe class NativeMemoryTests
 		NativeRecord8Byte16 last;
 		Module1.InitVectorIterator(&first, items, null);
 		Module1.InitVectorIterator(&last, items + 2, null);
-		cc* moved = Module1.AllocateCcRange(null, 2uL);
+		NarrowString* moved = Module1.AllocateStringRange(null, 2uL);
 		Assert.Equal((IntPtr)(moved + 2), (IntPtr)Module1.MoveRange(&vector, first, last, moved));
 		Assert.Equal(new string('a', 20), Text(moved));
 		Assert.Equal("b", Text(moved + 1));
@@ -149,7 +149,7 @@ public unsafe class NativeMemoryTests
 		ek* node = Module1.AllocateListNode((ee*)&list, head, head);
 		Module1.GetNodeLink(head)[0] = node;
 		Module1.GetNodeLink(head)[1] = node;
-		cc* value = (cc*)((byte*)node + 16);
+		NarrowString* value = (NarrowString*)((byte*)node + 16);
 		Init(value);
 		Module1.TidyString(value, 30uL, (sbyte)'z');
 		*(ek**)&list = head;

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A vector iterator: its first 8 bytes are the cc element it points at.
+    /// A vector iterator: its first 8 bytes are the NarrowString element it points at.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list of cc strings: its head node, then its size.
+    /// A list of narrow strings: its head node, then its size.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list node: the next node at +0, the previous one at +8 and its cc string at +16.
+    /// A list node: the next node at +0, the previous one at +8 and its narrow string at +16.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 48)]
     [NativeCppClass]

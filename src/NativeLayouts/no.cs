@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A vector of cc strings: first, last and end pointers, 8 bytes each.
+    /// A vector of narrow strings: first, last and end pointers, 8 bytes each.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]

@@ -1,7 +1,7 @@
 namespace NativeLayouts
 {
     /// <summary>
-    /// A stateless cc string allocator: one byte in native code, no state.
+    /// A stateless narrow-string allocator: one byte in native code, no state.
     /// </summary>
     internal struct qu
     {

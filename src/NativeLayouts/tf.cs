@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// The value part of a vector of cc strings: first, last and end pointers.
+    /// The value part of a vector of narrow strings: first, last and end pointers.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]

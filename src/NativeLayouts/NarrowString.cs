@@ -9,7 +9,7 @@ namespace NativeLayouts
     [StructLayout(LayoutKind.Sequential, Size = 32)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct cc
+    internal struct NarrowString
     {
         private long pad;
     }

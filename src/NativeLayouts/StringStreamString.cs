@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A string iterator: the 8 bytes are the character it points at.
+    /// A wide string stream's string, laid out like WideString.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct jj
+    internal struct StringStreamString
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A wide string stream's string, laid out like dt.
+    /// A const string iterator: the 8 bytes are the character it points at.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct dx
+    internal struct ConstStringIterator
     {
         private long pad;
     }

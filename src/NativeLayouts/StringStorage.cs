@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// The narrow string that an exception carries, laid out like cc.
+    /// A narrow string's storage, laid out like NarrowString.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 32)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct dy
+    internal struct StringStorage
     {
         private long pad;
     }

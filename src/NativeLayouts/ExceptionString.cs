@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A const string iterator: the 8 bytes are the character it points at.
+    /// The narrow string that an exception carries, laid out like NarrowString.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct jk
+    internal struct ExceptionString
     {
         private long pad;
     }
