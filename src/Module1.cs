@@ -2230,12 +2230,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DestroyNoStorage(no* self)
+	internal unsafe static void DestroyStorage(StringVector* self)
 	{
-		ReleaseNoStorage(self);
+		ReleaseStorage(self);
 	}
 
-	internal unsafe static void ReleaseNoStorage(no* self)
+	internal unsafe static void ReleaseStorage(StringVector* self)
 	{
 		// first, last and end are the vector's three pointers. A vector without storage has
 		// nothing to release.
@@ -2357,17 +2357,17 @@ internal partial class Module1
 		*(long*)((byte*)self + 56) = 0L;
 	}
 
-	internal unsafe static NarrowString** GetQtPointer(qt* self)
+	internal unsafe static NarrowString** GetPointer(StringVectorStorage* self)
 	{
 		return (NarrowString**)self;
 	}
 
-	internal unsafe static NarrowString** GetQtPointerAlt(qt* self)
+	internal unsafe static NarrowString** GetPointerAlt(StringVectorStorage* self)
 	{
 		return (NarrowString**)self;
 	}
 
-	internal unsafe static qu* GetQtAllocator(qt* self)
+	internal unsafe static qu* GetAllocator(StringVectorStorage* self)
 	{
 		return (qu*)self;
 	}
@@ -2493,27 +2493,27 @@ internal partial class Module1
 		DeallocateBlock(node, 1uL, 24uL);
 	}
 
-	internal unsafe static qu* GetTfAllocator(tf* self)
+	internal unsafe static qu* GetAllocator(StringVectorStorageAlt* self)
 	{
 		return (qu*)self;
 	}
 
-	internal unsafe static tg* GetQtValue(qt* self)
+	internal unsafe static StringVectorValue* GetValue(StringVectorStorage* self)
 	{
-		return (tg*)self;
+		return (StringVectorValue*)self;
 	}
 
-	internal unsafe static tg* GetQtValueAlt(qt* self)
+	internal unsafe static StringVectorValue* GetValueAlt(StringVectorStorage* self)
 	{
-		return (tg*)self;
+		return (StringVectorValue*)self;
 	}
 
-	internal unsafe static qu* GetQtAllocatorAlt(qt* self)
+	internal unsafe static qu* GetAllocatorAlt(StringVectorStorage* self)
 	{
 		return (qu*)self;
 	}
 
-	internal unsafe static void DestroyQtStub(qt* self)
+	internal unsafe static void DestroyStub(StringVectorStorage* self)
 	{
 	}
 
@@ -2522,14 +2522,14 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ulong GetMaxSizeNo(no* self)
+	internal unsafe static ulong GetMaxSize(StringVector* self)
 	{
 		// Equals ulong.MaxValue / 32 with the remainder dropped. This matches the 32-byte
 		// elements, so count * 32 cannot overflow.
 		return 576460752303423487uL;
 	}
 
-	internal unsafe static NativeRecord8Byte16* GetNoBegin(no* self, NativeRecord8Byte16* result)
+	internal unsafe static StringVectorIterator* GetBegin(StringVector* self, StringVectorIterator* result)
 	{
 		*(long*)result = *(long*)self;
 		return result;
@@ -2659,22 +2659,22 @@ internal partial class Module1
 		DeallocateBlock(node, 1uL, 24uL);
 	}
 
-	internal unsafe static tg* GetTfValue(tf* self)
+	internal unsafe static StringVectorValue* GetValue(StringVectorStorageAlt* self)
 	{
-		return (tg*)self;
+		return (StringVectorValue*)self;
 	}
 
-	internal unsafe static tg* GetTfValueAlt(tf* self)
+	internal unsafe static StringVectorValue* GetValueAlt(StringVectorStorageAlt* self)
 	{
-		return (tg*)self;
+		return (StringVectorValue*)self;
 	}
 
-	internal unsafe static qu* GetTfAllocatorAlt(tf* self)
+	internal unsafe static qu* GetAllocatorAlt(StringVectorStorageAlt* self)
 	{
 		return (qu*)self;
 	}
 
-	internal unsafe static NativeRecord8Byte16* InitVectorIterator(NativeRecord8Byte16* self, NarrowString* position, _Container_base0* owner)
+	internal unsafe static StringVectorIterator* InitVectorIterator(StringVectorIterator* self, NarrowString* position, _Container_base0* owner)
 	{
 		*(long*)self = (long)position;
 		return self;
@@ -2899,14 +2899,14 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static NarrowString* MoveRange(no* self, NativeRecord8Byte16 first, NativeRecord8Byte16 last, NarrowString* ptr)
+	internal unsafe static NarrowString* MoveRange(StringVector* self, StringVectorIterator first, StringVectorIterator last, NarrowString* ptr)
 	{
 		// Moves a range of 32-byte elements into ptr and returns the new end. The vector itself
 		// serves as the allocator.
-		return MoveRangeKd(first, last, ptr, (qu*)self);
+		return MoveRange(first, last, ptr, (qu*)self);
 	}
 
-	internal unsafe static NarrowString* MoveRangeKd(NativeRecord8Byte16 first, NativeRecord8Byte16 last, NarrowString* dest, qu* allocator)
+	internal unsafe static NarrowString* MoveRange(StringVectorIterator first, StringVectorIterator last, NarrowString* dest, qu* allocator)
 	{
 		// Each string's 32 bytes move into dest as they are, so heap text changes owner without a
 		// copy. The source is left an empty inline string.
@@ -3213,7 +3213,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static NarrowString* GetVectorIteratorPointer(NativeRecord8Byte16* self)
+	internal unsafe static NarrowString* GetVectorIteratorPointer(StringVectorIterator* self)
 	{
 		return (NarrowString*)*(long*)self;
 	}

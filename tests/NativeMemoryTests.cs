@@ -112,13 +112,13 @@ public unsafe class NativeMemoryTests
 		Init(items + 1);
 		Module1.TidyString(items, 20uL, (sbyte)'a');
 		Module1.TidyString(items + 1, 1uL, (sbyte)'b');
-		no vector;
+		StringVector vector;
 		NarrowString** pointers = (NarrowString**)&vector;
 		pointers[0] = items;
 		pointers[1] = items + 2;
 		pointers[2] = items + 2;
-		NativeRecord8Byte16 first;
-		NativeRecord8Byte16 last;
+		StringVectorIterator first;
+		StringVectorIterator last;
 		Module1.InitVectorIterator(&first, items, null);
 		Module1.InitVectorIterator(&last, items + 2, null);
 		NarrowString* moved = Module1.AllocateStringRange(null, 2uL);
@@ -127,12 +127,12 @@ public unsafe class NativeMemoryTests
 		Assert.Equal("b", Text(moved + 1));
 		Assert.Equal("", Text(items));
 		Assert.Equal("", Text(items + 1));
-		Module1.DestroyNoStorage(&vector);
+		Module1.DestroyStorage(&vector);
 		Assert.True(pointers[0] == null && pointers[1] == null && pointers[2] == null);
 		pointers[0] = moved;
 		pointers[1] = moved + 2;
 		pointers[2] = moved + 2;
-		Module1.DestroyNoStorage(&vector);
+		Module1.DestroyStorage(&vector);
 		Assert.True(pointers[0] == null);
 	}
 

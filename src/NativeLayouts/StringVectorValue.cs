@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A vector of narrow strings: first, last and end pointers, 8 bytes each.
+    /// The value part of a vector of narrow strings: first, last and end pointers.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct no
+    internal struct StringVectorValue
     {
         private long pad;
     }

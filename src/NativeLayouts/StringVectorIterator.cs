@@ -9,7 +9,7 @@ namespace NativeLayouts
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct NativeRecord8Byte16
+    internal struct StringVectorIterator
     {
         private long pad;
     }

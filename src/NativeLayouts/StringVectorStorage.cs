@@ -9,7 +9,7 @@ namespace NativeLayouts
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct qt
+    internal struct StringVectorStorage
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// The value part of a vector of narrow strings: first, last and end pointers.
+    /// A vector of narrow strings: first, last and end pointers, 8 bytes each.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct tg
+    internal struct StringVector
     {
         private long pad;
     }
