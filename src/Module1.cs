@@ -2251,20 +2251,20 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorNotEqual(ko* self, ko* other)
+	internal unsafe static bool IteratorNotEqual(StringListIterator* self, StringListIterator* other)
 	{
 		// Iterators compare only by node address. The list pointer passed to InitIterator is not
 		// stored.
 		return *(long*)self != *(long*)other;
 	}
 
-	internal unsafe static NarrowString* GetIteratorValue(ko* self)
+	internal unsafe static NarrowString* GetIteratorValue(StringListIterator* self)
 	{
 		// The node's value starts 16 bytes in, after the node's two 8-byte link fields.
 		return (NarrowString*)(*(long*)self + 16L);
 	}
 
-	internal unsafe static ko* GetBeginIterator(cn* self, ko* result)
+	internal unsafe static StringListIterator* GetBeginIterator(StringList* self, StringListIterator* result)
 	{
 		*(long*)result = *(long*)self;
 		return result;
@@ -2323,7 +2323,7 @@ internal partial class Module1
 		DeallocateBlock((void*)*(long*)self, 1uL, 24uL);
 	}
 
-	internal unsafe static void DeallocateNodeDq(dq* self)
+	internal unsafe static void DeallocateNode(StringListNodeHolder* self)
 	{
 		// Frees one 48-byte list node, matching AllocateListNodes.
 		DeallocateBlock((void*)*(long*)self, 1uL, 48uL);
@@ -2383,63 +2383,63 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorEqual(ko* self, ko* other)
+	internal unsafe static bool IteratorEqual(StringListIterator* self, StringListIterator* other)
 	{
 		return *(long*)self == *(long*)other;
 	}
 
-	internal unsafe static ko* InitIterator(ko* self, ek* node, ey* list)
+	internal unsafe static StringListIterator* InitIterator(StringListIterator* self, StringListNode* node, StringListValue* list)
 	{
 		*(long*)self = (long)node;
 		return self;
 	}
 
-	internal unsafe static ek** GetNodeLink(ek* node)
+	internal unsafe static StringListNode** GetNodeLink(StringListNode* node)
 	{
-		return (ek**)node;
+		return (StringListNode**)node;
 	}
 
-	internal unsafe static ek** GetEeHead(ee* self)
+	internal unsafe static StringListNode** GetHead(StringListStorage* self)
 	{
-		return (ek**)self;
+		return (StringListNode**)self;
 	}
 
-	internal unsafe static ey* GetEeList(ee* self)
+	internal unsafe static StringListValue* GetList(StringListStorage* self)
 	{
-		return (ey*)self;
+		return (StringListValue*)self;
 	}
 
-	internal unsafe static void DeallocateEe(ee* self)
+	internal unsafe static void Deallocate(StringListStorage* self)
 	{
 		DeallocateBlock((void*)*(long*)self, 1uL, 48uL);
 	}
 
-	internal unsafe static ek** GetNodeLinkAlt(ek* node)
+	internal unsafe static StringListNode** GetNodeLinkAlt(StringListNode* node)
 	{
-		return (ek**)node;
+		return (StringListNode**)node;
 	}
 
-	internal unsafe static void DestroyCnStorage(cn* self)
+	internal unsafe static void DestroyStorage(StringList* self)
 	{
-		ReleaseCnStorage(self);
+		ReleaseStorage(self);
 	}
 
-	internal unsafe static void ReleaseCnStorage(cn* self)
+	internal unsafe static void ReleaseStorage(StringList* self)
 	{
 		// The head is a sentinel: the nodes after it hold the strings, and the walk ends back at the
 		// head or at a null link. The head itself is freed last.
-		ek* head = *(ek**)self;
+		StringListNode* head = *(StringListNode**)self;
 		if (head != null)
 		{
-			ek* node = *GetNodeLink(head);
+			StringListNode* node = *GetNodeLink(head);
 			while (node != null && node != head)
 			{
-				ek* next = *GetNodeLink(node);
+				StringListNode* next = *GetNodeLink(node);
 				TidyStorage((NarrowString*)((byte*)node + 16), true, 0uL);
-				DeallocateEeNode((ee*)self, node);
+				DeallocateNode((StringListStorage*)self, node);
 				node = next;
 			}
-			DeallocateEeNode((ee*)self, head);
+			DeallocateNode((StringListStorage*)self, head);
 			*(long*)self = 0L;
 			*((long*)self + 1) = 0L;
 		}
@@ -2535,12 +2535,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ey* GetFbList(fb* self)
+	internal unsafe static StringListValue* GetList(StringListStorageAlt* self)
 	{
-		return (ey*)self;
+		return (StringListValue*)self;
 	}
 
-	internal unsafe static jz* InitListIterator(jz* self, ek* node, ey* list)
+	internal unsafe static StringListNodeIterator* InitListIterator(StringListNodeIterator* self, StringListNode* node, StringListValue* list)
 	{
 		*(long*)self = (long)node;
 		return self;
@@ -2557,17 +2557,17 @@ internal partial class Module1
 		return other;
 	}
 
-	internal unsafe static ek** GetEeHeadAlt(ee* self)
+	internal unsafe static StringListNode** GetHeadAlt(StringListStorage* self)
 	{
-		return (ek**)self;
+		return (StringListNode**)self;
 	}
 
-	internal unsafe static ey* GetEeListAlt(ee* self)
+	internal unsafe static StringListValue* GetListAlt(StringListStorage* self)
 	{
-		return (ey*)self;
+		return (StringListValue*)self;
 	}
 
-	internal unsafe static void DeallocateEeNode(ee* self, ek* node)
+	internal unsafe static void DeallocateNode(StringListStorage* self, StringListNode* node)
 	{
 		DeallocateBlock(node, 1uL, 48uL);
 	}
@@ -2680,12 +2680,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ey* GetFbListAlt(fb* self)
+	internal unsafe static StringListValue* GetListAlt(StringListStorageAlt* self)
 	{
-		return (ey*)self;
+		return (StringListValue*)self;
 	}
 
-	internal unsafe static void DeallocateListNodes(ew* self, ek* ptr, ulong count)
+	internal unsafe static void DeallocateListNodes(ew* self, StringListNode* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 48uL);
 	}
@@ -2705,22 +2705,22 @@ internal partial class Module1
 		return (NarrowString*)AllocateBlock(count, 32uL, true);
 	}
 
-	internal unsafe static ew* GetEeAllocator(ee* self)
+	internal unsafe static ew* GetAllocator(StringListStorage* self)
 	{
 		return (ew*)self;
 	}
 
-	internal unsafe static ek* BuyListHead(ee* self)
+	internal unsafe static StringListNode* BuyListHead(StringListStorage* self)
 	{
 		// The list head is likewise a sentinel node with null links.
 		return AllocateListNode(self, null, null);
 	}
 
-	internal unsafe static ek* AllocateListNode(ee* self, ek* next, ek* prev)
+	internal unsafe static StringListNode* AllocateListNode(StringListStorage* self, StringListNode* next, StringListNode* prev)
 	{
 		// One node from the list's allocator: next at +0, prev at +8.
-		ek* node = AllocateListNodes(GetEeAllocator(self), 1uL);
-		ek** links = GetNodeLink(node);
+		StringListNode* node = AllocateListNodes(GetAllocator(self), 1uL);
+		StringListNode** links = GetNodeLink(node);
 		links[0] = next;
 		links[1] = prev;
 		return node;
@@ -2794,12 +2794,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ew* GetFbAllocator(fb* self)
+	internal unsafe static ew* GetAllocator(StringListStorageAlt* self)
 	{
 		return (ew*)self;
 	}
 
-	internal unsafe static void DeallocateListNodesFc(fc* self, ek* ptr, ulong count)
+	internal unsafe static void DeallocateListNodesFc(fc* self, StringListNode* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 48uL);
 	}
@@ -2836,9 +2836,9 @@ internal partial class Module1
 		return (rw*)AllocateBlock(count, 24uL, true);
 	}
 
-	internal unsafe static ek* AllocateListNodes(ew* self, ulong count)
+	internal unsafe static StringListNode* AllocateListNodes(ew* self, ulong count)
 	{
-		return (ek*)AllocateBlock(count, 48uL, true);
+		return (StringListNode*)AllocateBlock(count, 48uL, true);
 	}
 
 	internal unsafe static ulong GetMaxSizeVbAlt(vb* self)
@@ -2861,9 +2861,9 @@ internal partial class Module1
 		return (rw*)AllocateBlock(count, 24uL, true);
 	}
 
-	internal unsafe static ek* AllocateListNodesFc(fc* self, ulong count)
+	internal unsafe static StringListNode* AllocateListNodesFc(fc* self, ulong count)
 	{
-		return (ek*)AllocateBlock(count, 48uL, true);
+		return (StringListNode*)AllocateBlock(count, 48uL, true);
 	}
 
 	internal unsafe static ulong GetMaxSizeEtAlt(et* self)
@@ -2957,12 +2957,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ek** PassListNodePointer(ek** value)
+	internal unsafe static StringListNode** PassListNodePointer(StringListNode** value)
 	{
 		return value;
 	}
 
-	internal unsafe static void DestroyPointerEw(ew* self, ek** ptr)
+	internal unsafe static void DestroyPointerEw(ew* self, StringListNode** ptr)
 	{
 	}
 
@@ -2987,7 +2987,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructPointerEw(ew* self, ek** ptr, ek** source)
+	internal unsafe static void ConstructPointerEw(ew* self, StringListNode** ptr, StringListNode** source)
 	{
 		if (ptr != null)
 		{
@@ -3000,9 +3000,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ek* GetListIteratorNode(jz* self)
+	internal unsafe static StringListNode* GetListIteratorNode(StringListNodeIterator* self)
 	{
-		return (ek*)*(long*)self;
+		return (StringListNode*)*(long*)self;
 	}
 
 	internal unsafe static vf* PassAllocatorVf(vf* self)
@@ -3010,7 +3010,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ulong GetMaxSizeCn(cn* self)
+	internal unsafe static ulong GetMaxSize(StringList* self)
 	{
 		// Equals ulong.MaxValue / 48, matching the 48-byte list nodes allocated in
 		// AllocateListNodes.
@@ -3032,12 +3032,12 @@ internal partial class Module1
 		return 384307168202282325uL;
 	}
 
-	internal unsafe static ew* GetEeAllocatorAlt(ee* self)
+	internal unsafe static ew* GetAllocatorAlt(StringListStorage* self)
 	{
 		return (ew*)self;
 	}
 
-	internal unsafe static ew* GetFbAllocatorAlt(fb* self)
+	internal unsafe static ew* GetAllocatorAlt(StringListStorageAlt* self)
 	{
 		return (ew*)self;
 	}
@@ -3086,7 +3086,7 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static void DestroyPointerFc(fc* allocator, ek** ptr)
+	internal unsafe static void DestroyPointerFc(fc* allocator, StringListNode** ptr)
 	{
 	}
 
@@ -3121,12 +3121,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static ek** PassListNodePointerAlt(ek** arg)
+	internal unsafe static StringListNode** PassListNodePointerAlt(StringListNode** arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static void ConstructPointerFc(fc* allocator, ek** ptr, ek** source)
+	internal unsafe static void ConstructPointerFc(fc* allocator, StringListNode** ptr, StringListNode** source)
 	{
 		if (ptr != null)
 		{
@@ -3185,7 +3185,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void DestroyPointerFcAlt(fc* self, ek** ptr)
+	internal unsafe static void DestroyPointerFcAlt(fc* self, StringListNode** ptr)
 	{
 	}
 
@@ -3205,7 +3205,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructPointerFcAlt(fc* self, ek** ptr, ek** source)
+	internal unsafe static void ConstructPointerFcAlt(fc* self, StringListNode** ptr, StringListNode** source)
 	{
 		if (ptr != null)
 		{
@@ -3223,7 +3223,7 @@ internal partial class Module1
 		return other;
 	}
 
-	internal unsafe static yb* InitNodeIterator(yb* self, ek* node, ey* list)
+	internal unsafe static StringListIteratorAlt* InitNodeIterator(StringListIteratorAlt* self, StringListNode* node, StringListValue* list)
 	{
 		*(long*)self = (long)node;
 		return self;
@@ -3250,7 +3250,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static jz* GetListBegin(ko* self, jz* result)
+	internal unsafe static StringListNodeIterator* GetListBegin(StringListIterator* self, StringListNodeIterator* result)
 	{
 		*(long*)result = *(long*)self;
 		return result;
@@ -3786,19 +3786,19 @@ internal partial class Module1
 		text[newSize] = 0;
 	}
 
-	internal unsafe static NarrowString* GetNodeIteratorValue(yb* self)
+	internal unsafe static NarrowString* GetNodeIteratorValue(StringListIteratorAlt* self)
 	{
 		// Same layout as GetIteratorValue: the value is 16 bytes past the node start.
 		return (NarrowString*)(*(long*)self + 16L);
 	}
 
-	internal unsafe static rg* GetTreeBegin(cn* self, rg* result)
+	internal unsafe static StringListNodeIteratorAlt* GetBeginIteratorAlt(StringList* self, StringListNodeIteratorAlt* result)
 	{
 		*(long*)result = *(long*)self;
 		return result;
 	}
 
-	internal unsafe static rg* InitTreeIterator(rg* self, ek* node, ey* list)
+	internal unsafe static StringListNodeIteratorAlt* InitListIteratorAlt(StringListNodeIteratorAlt* self, StringListNode* node, StringListValue* list)
 	{
 		*(long*)self = (long)node;
 		return self;

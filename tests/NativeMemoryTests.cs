@@ -47,7 +47,7 @@ public unsafe class NativeMemoryTests
 		Module1.DeallocateStringRange(null, strings, 2uL);
 		rw* treeNodes = Module1.AllocateTreeNodes(null, 2uL);
 		Module1.DeallocateTreeNodes(null, treeNodes, 2uL);
-		ek* listNodes = Module1.AllocateListNodes(null, 2uL);
+		StringListNode* listNodes = Module1.AllocateListNodes(null, 2uL);
 		Module1.DeallocateListNodes(null, listNodes, 2uL);
 		Assert.True(Module1.AllocateChars(null, 0uL) == null);
 		Assert.True(Module1.AllocateListNodes(null, 0uL) == null);
@@ -143,27 +143,27 @@ public unsafe class NativeMemoryTests
 		rw* root = Module1.BuyTreeHead(&tree);
 		Assert.True(Module1.GetTreeNodeLink(root)[0] == null && Module1.GetTreeNodeLink(root)[1] == null);
 		Module1.DeallocateOmNode(&tree, root);
-		cn list;
-		ek* head = Module1.BuyListHead((ee*)&list);
+		StringList list;
+		StringListNode* head = Module1.BuyListHead((StringListStorage*)&list);
 		Assert.True(Module1.GetNodeLink(head)[0] == null && Module1.GetNodeLink(head)[1] == null);
-		ek* node = Module1.AllocateListNode((ee*)&list, head, head);
+		StringListNode* node = Module1.AllocateListNode((StringListStorage*)&list, head, head);
 		Module1.GetNodeLink(head)[0] = node;
 		Module1.GetNodeLink(head)[1] = node;
 		NarrowString* value = (NarrowString*)((byte*)node + 16);
 		Init(value);
 		Module1.TidyString(value, 30uL, (sbyte)'z');
-		*(ek**)&list = head;
+		*(StringListNode**)&list = head;
 		*((long*)&list + 1) = 1L;
 		// The iterators reach a node's string 16 bytes in, and compare by node.
-		ko begin;
-		ko at;
+		StringListIterator begin;
+		StringListIterator at;
 		Module1.GetBeginIterator(&list, &begin);
 		Module1.InitIterator(&at, node, null);
 		Assert.True(Module1.IteratorNotEqual(&begin, &at));
 		Module1.InitIterator(&begin, node, null);
 		Assert.True(Module1.IteratorEqual(&begin, &at));
 		Assert.Equal(new string('z', 30), Text(Module1.GetIteratorValue(&at)));
-		Module1.DestroyCnStorage(&list);
+		Module1.DestroyStorage(&list);
 		Assert.Equal(0L, *(long*)&list);
 		Assert.Equal(0L, *((long*)&list + 1));
 	}

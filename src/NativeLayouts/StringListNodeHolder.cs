@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list node: the next node at +0, the previous one at +8 and its narrow string at +16.
+    /// Holds one 48-byte list node in its 8 bytes while the node is built.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 48)]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ek
+    internal struct StringListNodeHolder
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds one 48-byte list node in its 8 bytes while the node is built.
+    /// A list iterator: the 8 bytes are the node it points at.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct dq
+    internal struct StringListNodeIterator
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list of narrow strings: its head node, then its size.
+    /// A list iterator: the 8 bytes are the StringListNode, whose string starts 16 bytes in.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct cn
+    internal struct StringListIterator
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A node iterator: the 8 bytes are the ek node, whose string starts 16 bytes in.
+    /// A node iterator: the 8 bytes are the StringListNode, whose string starts 16 bytes in.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct yb
+    internal struct StringListIteratorAlt
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list of ek nodes: its head node, then its size.
+    /// A list node: the next node at +0, the previous one at +8 and its narrow string at +16.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [StructLayout(LayoutKind.Sequential, Size = 48)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct fb
+    internal struct StringListNode
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// The value part of a list: its head node, then its size.
+    /// A list of narrow strings: its head node, then its size.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ey
+    internal struct StringList
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list of ek nodes: its head node, then its size.
+    /// A list iterator: the 8 bytes are the node it points at.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ee
+    internal struct StringListNodeIteratorAlt
     {
         private long pad;
     }

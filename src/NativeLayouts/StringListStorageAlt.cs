@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list iterator: the 8 bytes are the ek node, whose string starts 16 bytes in.
+    /// A list of StringListNodes: its head node, then its size.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ko
+    internal struct StringListStorageAlt
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list iterator: the 8 bytes are the node it points at.
+    /// A list of StringListNodes: its head node, then its size.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct jz
+    internal struct StringListStorage
     {
         private long pad;
     }
