@@ -2317,7 +2317,7 @@ internal partial class Module1
 		*(ulong*)((byte*)self + 24) = capacity;
 	}
 
-	internal unsafe static void DeallocateNodeOg(og* self)
+	internal unsafe static void DeallocateNode(TreeNodeHolder* self)
 	{
 		// Frees one 24-byte tree node. The element size must match AllocateTreeNodes.
 		DeallocateBlock((void*)*(long*)self, 1uL, 24uL);
@@ -2341,7 +2341,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void DeallocateNodeOm(om* self)
+	internal unsafe static void DeallocateNode(Tree* self)
 	{
 		DeallocateBlock((void*)*(long*)self, 1uL, 24uL);
 	}
@@ -2483,12 +2483,12 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static rw** GetOmHead(om* self)
+	internal unsafe static TreeNode** GetHead(Tree* self)
 	{
-		return (rw**)self;
+		return (TreeNode**)self;
 	}
 
-	internal unsafe static void DeallocateOmNode(om* self, rw* node)
+	internal unsafe static void DeallocateNode(Tree* self, TreeNode* node)
 	{
 		DeallocateBlock(node, 1uL, 24uL);
 	}
@@ -2617,44 +2617,44 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DeallocateTreeNodes(ts* self, rw* ptr, ulong count)
+	internal unsafe static void DeallocateTreeNodes(ts* self, TreeNode* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 24uL);
 	}
 
-	internal unsafe static tt* GetOmValue(om* self)
+	internal unsafe static TreeValue* GetValue(Tree* self)
 	{
-		return (tt*)self;
+		return (TreeValue*)self;
 	}
 
-	internal unsafe static ts* GetOmAllocator(om* self)
+	internal unsafe static ts* GetAllocator(Tree* self)
 	{
 		return (ts*)self;
 	}
 
-	internal unsafe static rw* BuyTreeHead(om* self)
+	internal unsafe static TreeNode* BuyTreeHead(Tree* self)
 	{
 		// The tree head is a node allocated with both links null. It is the sentinel that the tree
 		// hangs from.
 		return AllocateTreeNode(self, null, null);
 	}
 
-	internal unsafe static rw* AllocateTreeNode(om* self, rw* first, rw* second)
+	internal unsafe static TreeNode* AllocateTreeNode(Tree* self, TreeNode* first, TreeNode* second)
 	{
 		// One node from the tree's allocator, with its two links set.
-		rw* node = AllocateTreeNodes(GetOmAllocator(self), 1uL);
-		rw** links = GetTreeNodeLink(node);
+		TreeNode* node = AllocateTreeNodes(GetAllocator(self), 1uL);
+		TreeNode** links = GetTreeNodeLink(node);
 		links[0] = first;
 		links[1] = second;
 		return node;
 	}
 
-	internal unsafe static rw** GetTreeNodeLink(rw* node)
+	internal unsafe static TreeNode** GetTreeNodeLink(TreeNode* node)
 	{
-		return (rw**)node;
+		return (TreeNode**)node;
 	}
 
-	internal unsafe static void DeallocateOgNode(og* self, rw* node)
+	internal unsafe static void DeallocateNode(TreeNodeHolder* self, TreeNode* node)
 	{
 		DeallocateBlock(node, 1uL, 24uL);
 	}
@@ -2769,22 +2769,22 @@ internal partial class Module1
 		DeallocateBlock(ptr, count, 2uL);
 	}
 
-	internal unsafe static tt* GetVeValue(ve* self)
+	internal unsafe static TreeValue* GetValue(TreeAlt* self)
 	{
-		return (tt*)self;
+		return (TreeValue*)self;
 	}
 
-	internal unsafe static ts* GetVeAllocator(ve* self)
+	internal unsafe static ts* GetAllocator(TreeAlt* self)
 	{
 		return (ts*)self;
 	}
 
-	internal unsafe static rw** GetTreeNodeLinkAlt(rw* node)
+	internal unsafe static TreeNode** GetTreeNodeLinkAlt(TreeNode* node)
 	{
-		return (rw**)node;
+		return (TreeNode**)node;
 	}
 
-	internal unsafe static void DeallocateTreeNodesVf(vf* self, rw* ptr, ulong count)
+	internal unsafe static void DeallocateTreeNodesVf(vf* self, TreeNode* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 24uL);
 	}
@@ -2831,9 +2831,9 @@ internal partial class Module1
 		return (char*)AllocateBlock(count, 2uL, true);
 	}
 
-	internal unsafe static rw* AllocateTreeNodes(ts* self, ulong count)
+	internal unsafe static TreeNode* AllocateTreeNodes(ts* self, ulong count)
 	{
-		return (rw*)AllocateBlock(count, 24uL, true);
+		return (TreeNode*)AllocateBlock(count, 24uL, true);
 	}
 
 	internal unsafe static StringListNode* AllocateListNodes(ew* self, ulong count)
@@ -2856,9 +2856,9 @@ internal partial class Module1
 		return (char*)AllocateBlock(count, 2uL, true);
 	}
 
-	internal unsafe static rw* AllocateTreeNodesVf(vf* self, ulong count)
+	internal unsafe static TreeNode* AllocateTreeNodesVf(vf* self, ulong count)
 	{
-		return (rw*)AllocateBlock(count, 24uL, true);
+		return (TreeNode*)AllocateBlock(count, 24uL, true);
 	}
 
 	internal unsafe static StringListNode* AllocateListNodesFc(fc* self, ulong count)
@@ -2943,12 +2943,12 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static rw** PassTreeNodePointer(rw** value)
+	internal unsafe static TreeNode** PassTreeNodePointer(TreeNode** value)
 	{
 		return value;
 	}
 
-	internal unsafe static void DestroyPointerTs(ts* self, rw** ptr)
+	internal unsafe static void DestroyPointerTs(ts* self, TreeNode** ptr)
 	{
 	}
 
@@ -2979,7 +2979,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructPointerTs(ts* self, rw** ptr, rw** source)
+	internal unsafe static void ConstructPointerTs(ts* self, TreeNode** ptr, TreeNode** source)
 	{
 		if (ptr != null)
 		{
@@ -3077,7 +3077,7 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static void DestroyPointerVf(vf* allocator, rw** ptr)
+	internal unsafe static void DestroyPointerVf(vf* allocator, TreeNode** ptr)
 	{
 	}
 
@@ -3108,12 +3108,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static rw** PassTreeNodePointerAlt(rw** arg)
+	internal unsafe static TreeNode** PassTreeNodePointerAlt(TreeNode** arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static void ConstructPointerVf(vf* allocator, rw** ptr, rw** source)
+	internal unsafe static void ConstructPointerVf(vf* allocator, TreeNode** ptr, TreeNode** source)
 	{
 		if (ptr != null)
 		{
@@ -3181,7 +3181,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void DestroyPointerVfAlt(vf* self, rw** ptr)
+	internal unsafe static void DestroyPointerVfAlt(vf* self, TreeNode** ptr)
 	{
 	}
 
@@ -3197,7 +3197,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructPointerVfAlt(vf* self, rw** ptr, rw** source)
+	internal unsafe static void ConstructPointerVfAlt(vf* self, TreeNode** ptr, TreeNode** source)
 	{
 		if (ptr != null)
 		{

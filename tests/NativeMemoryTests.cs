@@ -45,7 +45,7 @@ public unsafe class NativeMemoryTests
 		Module1.DeallocateWideChars(null, wide, 3uL);
 		NarrowString* strings = Module1.AllocateStringRange(null, 2uL);
 		Module1.DeallocateStringRange(null, strings, 2uL);
-		rw* treeNodes = Module1.AllocateTreeNodes(null, 2uL);
+		TreeNode* treeNodes = Module1.AllocateTreeNodes(null, 2uL);
 		Module1.DeallocateTreeNodes(null, treeNodes, 2uL);
 		StringListNode* listNodes = Module1.AllocateListNodes(null, 2uL);
 		Module1.DeallocateListNodes(null, listNodes, 2uL);
@@ -139,10 +139,10 @@ public unsafe class NativeMemoryTests
 	[Fact]
 	public void ListsAndTreesHangFromHeadsAndFreeTheirNodes()
 	{
-		om tree;
-		rw* root = Module1.BuyTreeHead(&tree);
+		Tree tree;
+		TreeNode* root = Module1.BuyTreeHead(&tree);
 		Assert.True(Module1.GetTreeNodeLink(root)[0] == null && Module1.GetTreeNodeLink(root)[1] == null);
-		Module1.DeallocateOmNode(&tree, root);
+		Module1.DeallocateNode(&tree, root);
 		StringList list;
 		StringListNode* head = Module1.BuyListHead((StringListStorage*)&list);
 		Assert.True(Module1.GetNodeLink(head)[0] == null && Module1.GetNodeLink(head)[1] == null);

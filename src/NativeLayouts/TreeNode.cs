@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// The value part of a tree: its head node, then its size.
+    /// A tree node: two 8-byte links, then its value.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ve
+    internal struct TreeNode
     {
         private long pad;
     }

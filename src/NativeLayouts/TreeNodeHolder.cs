@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A tree of rw nodes: its head node, then its size.
+    /// Holds one 24-byte tree node in its 8 bytes while the node is built.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct om
+    internal struct TreeNodeHolder
     {
         private long pad;
     }

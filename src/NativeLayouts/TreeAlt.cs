@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds one 24-byte tree node in its 8 bytes while the node is built.
+    /// The value part of a tree: its head node, then its size.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct og
+    internal struct TreeAlt
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// The value part of a tree: its head node, then its size.
+    /// A tree of TreeNodes: its head node, then its size.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct tt
+    internal struct Tree
     {
         private long pad;
     }
