@@ -1417,7 +1417,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static cb* CopyAllocatorCb(cb* self, cb* other)
+	internal unsafe static StatelessAllocator* CopyAllocator(StatelessAllocator* self, StatelessAllocator* other)
 	{
 		return self;
 	}
@@ -1437,7 +1437,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static cl* CopyAllocatorCl(cl* self, cl* other)
+	internal unsafe static StatelessAllocatorAlt* CopyAllocator(StatelessAllocatorAlt* self, StatelessAllocatorAlt* other)
 	{
 		return self;
 	}
@@ -1513,19 +1513,19 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static ef* SelectAllocator(ef* self, ef* other, _Nil tag)
+	internal unsafe static StringCharAllocator* SelectAllocator(StringCharAllocator* self, StringCharAllocator* other, _Nil tag)
 	{
 		return other;
 	}
 
-	internal unsafe static ef* GetStringAllocator(StringStorage* self)
+	internal unsafe static StringCharAllocator* GetStringAllocator(StringStorage* self)
 	{
-		return (ef*)self;
+		return (StringCharAllocator*)self;
 	}
 
-	internal unsafe static ef* GetStringAllocatorAlt(StringStorage* self)
+	internal unsafe static StringCharAllocator* GetStringAllocatorAlt(StringStorage* self)
 	{
-		return (ef*)self;
+		return (StringCharAllocator*)self;
 	}
 
 	internal unsafe static WideStringValue* GetStreamContainer(WideString* self)
@@ -1533,22 +1533,22 @@ internal partial class Module1
 		return (WideStringValue*)self;
 	}
 
-	internal unsafe static ef* GetExceptionAllocator(ExceptionString* self)
+	internal unsafe static StringCharAllocator* GetExceptionAllocator(ExceptionString* self)
 	{
-		return (ef*)self;
+		return (StringCharAllocator*)self;
 	}
 
-	internal unsafe static ef* GetExceptionAllocatorAlt(ExceptionString* self)
+	internal unsafe static StringCharAllocator* GetExceptionAllocatorAlt(ExceptionString* self)
 	{
-		return (ef*)self;
+		return (StringCharAllocator*)self;
 	}
 
-	internal unsafe static es* CopyAllocatorEs(es* self, es* allocator)
+	internal unsafe static CharAllocator* CopyAllocator(CharAllocator* self, CharAllocator* allocator)
 	{
 		return self;
 	}
 
-	internal unsafe static void DeallocateChars(ef* self, sbyte* ptr, ulong count)
+	internal unsafe static void DeallocateChars(StringCharAllocator* self, sbyte* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 1uL);
 	}
@@ -1591,23 +1591,23 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static et* CopyAllocatorEt(et* self, et* other)
+	internal unsafe static WideCharAllocator* CopyAllocator(WideCharAllocator* self, WideCharAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static void DeallocateCharsEs(es* self, sbyte* ptr, ulong count)
+	internal unsafe static void DeallocateChars(CharAllocator* self, sbyte* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 1uL);
 	}
 
 	[SpecialName]
-	internal unsafe static es* AssignAllocatorEs(es* self, es* other)
+	internal unsafe static CharAllocator* AssignAllocator(CharAllocator* self, CharAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static ulong GetMaxSizeEf(ef* self, _Nil tag)
+	internal unsafe static ulong GetMaxSize(StringCharAllocator* self, _Nil tag)
 	{
 		return ulong.MaxValue;
 	}
@@ -1634,34 +1634,34 @@ internal partial class Module1
 		delete(ptr, count * size);
 	}
 
-	internal unsafe static sbyte* AllocateChars(ef* self, ulong count)
+	internal unsafe static sbyte* AllocateChars(StringCharAllocator* self, ulong count)
 	{
 		// The final argument to AllocateBlock is true for every allocator in this file. Element
 		// size 1 means count equals bytes.
 		return (sbyte*)AllocateBlock(count, 1uL, true);
 	}
 
-	internal unsafe static ulong GetMaxSizeEs(es* allocator)
+	internal unsafe static ulong GetMaxSize(CharAllocator* allocator)
 	{
 		return ulong.MaxValue;
 	}
 
-	internal unsafe static sbyte* AllocateCharsEs(es* self, ulong count)
+	internal unsafe static sbyte* AllocateChars(CharAllocator* self, ulong count)
 	{
 		return (sbyte*)AllocateBlock(count, 1uL, true);
 	}
 
-	internal unsafe static ulong GetMaxSizeEsAlt(es* self)
+	internal unsafe static ulong GetMaxSizeAlt(CharAllocator* self)
 	{
 		return ulong.MaxValue;
 	}
 
-	internal unsafe static ef* PassAllocatorEf(ef* arg)
+	internal unsafe static StringCharAllocator* PassAllocator(StringCharAllocator* arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static ef* ConvertAllocator(ef* self, es* other)
+	internal unsafe static StringCharAllocator* ConvertAllocator(StringCharAllocator* self, CharAllocator* other)
 	{
 		return self;
 	}
@@ -1676,7 +1676,7 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static void DestroyPointerEf(ef* self, sbyte** ptr)
+	internal unsafe static void DestroyPointer(StringCharAllocator* self, sbyte** ptr)
 	{
 	}
 
@@ -1685,7 +1685,7 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static void ConstructPointerEf(ef* self, sbyte** ptr, sbyte** source)
+	internal unsafe static void ConstructPointer(StringCharAllocator* self, sbyte** ptr, sbyte** source)
 	{
 		// Placement-style construction copies the 8-byte pointer only when the target slot is not
 		// null.
@@ -1695,12 +1695,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static ef* SelectAllocatorEf(ef* self)
+	internal unsafe static StringCharAllocator* SelectAllocator(StringCharAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static es* SelectAllocatorEs(es* self)
+	internal unsafe static CharAllocator* SelectAllocator(CharAllocator* self)
 	{
 		return self;
 	}
@@ -1710,17 +1710,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ef* PassAllocatorEfAlt(ef* arg)
+	internal unsafe static StringCharAllocator* PassAllocatorAlt(StringCharAllocator* arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static es* PassAllocatorEs(es* arg)
+	internal unsafe static CharAllocator* PassAllocator(CharAllocator* arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static void DestroyPointerEs(es* allocator, sbyte** ptr)
+	internal unsafe static void DestroyPointer(CharAllocator* allocator, sbyte** ptr)
 	{
 	}
 
@@ -1729,7 +1729,7 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static void ConstructPointerEs(es* allocator, sbyte** ptr, sbyte** source)
+	internal unsafe static void ConstructPointer(CharAllocator* allocator, sbyte** ptr, sbyte** source)
 	{
 		if (ptr != null)
 		{
@@ -1737,16 +1737,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static ef* CopyAllocatorEfPair(ef* self, ef* other)
+	internal unsafe static StringCharAllocator* CopyAllocatorPair(StringCharAllocator* self, StringCharAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static void DestroyPointerEsAlt(es* self, sbyte** ptr)
+	internal unsafe static void DestroyPointerAlt(CharAllocator* self, sbyte** ptr)
 	{
 	}
 
-	internal unsafe static void ConstructPointerEsAlt(es* self, sbyte** ptr, sbyte** source)
+	internal unsafe static void ConstructPointerAlt(CharAllocator* self, sbyte** ptr, sbyte** source)
 	{
 		if (ptr != null)
 		{
@@ -2242,8 +2242,8 @@ internal partial class Module1
 		NarrowString** pointers = (NarrowString**)self;
 		if (*pointers != null)
 		{
-			DestroyStringRange((qu*)self, *pointers, pointers[1]);
-			DeallocateStringRange((qu*)self, *pointers, (ulong)(pointers[2] - *pointers));
+			DestroyStringRange((StringVectorAllocator*)self, *pointers, pointers[1]);
+			DeallocateStringRange((StringVectorAllocator*)self, *pointers, (ulong)(pointers[2] - *pointers));
 			pointers[0] = null;
 			pointers[1] = null;
 			pointers[2] = null;
@@ -2291,7 +2291,7 @@ internal partial class Module1
 		{
 			sbyte* ptr = *(sbyte**)self;
 			CopyChars((sbyte*)self, ptr, newSize);
-			DeallocateChars((ef*)self, ptr, sizes[1] + 1);
+			DeallocateChars((StringCharAllocator*)self, ptr, sizes[1] + 1);
 		}
 		sizes[1] = 15uL;
 		sizes[0] = newSize;
@@ -2308,7 +2308,7 @@ internal partial class Module1
 		ulong capacity = 15uL;
 		if (size > 15)
 		{
-			destination = AllocateChars((ef*)self, size + 1);
+			destination = AllocateChars((StringCharAllocator*)self, size + 1);
 			*(sbyte**)self = destination;
 			capacity = size;
 		}
@@ -2367,9 +2367,9 @@ internal partial class Module1
 		return (NarrowString**)self;
 	}
 
-	internal unsafe static qu* GetAllocator(StringVectorStorage* self)
+	internal unsafe static StringVectorAllocator* GetAllocator(StringVectorStorage* self)
 	{
-		return (qu*)self;
+		return (StringVectorAllocator*)self;
 	}
 
 	internal unsafe static void DestroyNfStorage(nf* self)
@@ -2469,12 +2469,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static sbyte* PassValueEf(ef* self, sbyte* value)
+	internal unsafe static sbyte* PassValue(StringCharAllocator* self, sbyte* value)
 	{
 		return value;
 	}
 
-	internal unsafe static void ConstructStringStub(StringStorage* self, ef* allocator)
+	internal unsafe static void ConstructStringStub(StringStorage* self, StringCharAllocator* allocator)
 	{
 	}
 
@@ -2493,9 +2493,9 @@ internal partial class Module1
 		DeallocateBlock(node, 1uL, 24uL);
 	}
 
-	internal unsafe static qu* GetAllocator(StringVectorStorageAlt* self)
+	internal unsafe static StringVectorAllocator* GetAllocator(StringVectorStorageAlt* self)
 	{
-		return (qu*)self;
+		return (StringVectorAllocator*)self;
 	}
 
 	internal unsafe static StringVectorValue* GetValue(StringVectorStorage* self)
@@ -2508,9 +2508,9 @@ internal partial class Module1
 		return (StringVectorValue*)self;
 	}
 
-	internal unsafe static qu* GetAllocatorAlt(StringVectorStorage* self)
+	internal unsafe static StringVectorAllocator* GetAllocatorAlt(StringVectorStorage* self)
 	{
-		return (qu*)self;
+		return (StringVectorAllocator*)self;
 	}
 
 	internal unsafe static void DestroyStub(StringVectorStorage* self)
@@ -2546,13 +2546,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DeallocateStringRange(qu* self, NarrowString* ptr, ulong count)
+	internal unsafe static void DeallocateStringRange(StringVectorAllocator* self, NarrowString* ptr, ulong count)
 	{
 		// Elements are 32 bytes each. For example, 3 elements release a 96-byte block.
 		DeallocateBlock(ptr, count, 32uL);
 	}
 
-	internal unsafe static qu* SelectAllocatorQu(qu* self, qu* other, _Nil tag)
+	internal unsafe static StringVectorAllocator* SelectAllocator(StringVectorAllocator* self, StringVectorAllocator* other, _Nil tag)
 	{
 		return other;
 	}
@@ -2572,12 +2572,12 @@ internal partial class Module1
 		DeallocateBlock(node, 1uL, 48uL);
 	}
 
-	internal unsafe static void DeallocateWideChars(ep* self, char* ptr, ulong count)
+	internal unsafe static void DeallocateWideChars(WideStringCharAllocator* self, char* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 2uL);
 	}
 
-	internal unsafe static ep* SelectAllocatorEp(ep* self, ep* other, _Nil tag)
+	internal unsafe static WideStringCharAllocator* SelectAllocator(WideStringCharAllocator* self, WideStringCharAllocator* other, _Nil tag)
 	{
 		return other;
 	}
@@ -2592,14 +2592,14 @@ internal partial class Module1
 		return (WideStringValue*)self;
 	}
 
-	internal unsafe static ep* GetStreamAllocator(WideString* self)
+	internal unsafe static WideStringCharAllocator* GetStreamAllocator(WideString* self)
 	{
-		return (ep*)self;
+		return (WideStringCharAllocator*)self;
 	}
 
-	internal unsafe static ep* GetStreamAllocatorAlt(WideString* self)
+	internal unsafe static WideStringCharAllocator* GetStreamAllocatorAlt(WideString* self)
 	{
-		return (ep*)self;
+		return (WideStringCharAllocator*)self;
 	}
 
 	internal unsafe static void CompatibleIteratorStub(ConstStringIterator* self, ConstStringIterator* other)
@@ -2617,7 +2617,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DeallocateTreeNodes(ts* self, TreeNode* ptr, ulong count)
+	internal unsafe static void DeallocateTreeNodes(TreeAllocator* self, TreeNode* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 24uL);
 	}
@@ -2627,9 +2627,9 @@ internal partial class Module1
 		return (TreeValue*)self;
 	}
 
-	internal unsafe static ts* GetAllocator(Tree* self)
+	internal unsafe static TreeAllocator* GetAllocator(Tree* self)
 	{
-		return (ts*)self;
+		return (TreeAllocator*)self;
 	}
 
 	internal unsafe static TreeNode* BuyTreeHead(Tree* self)
@@ -2669,9 +2669,9 @@ internal partial class Module1
 		return (StringVectorValue*)self;
 	}
 
-	internal unsafe static qu* GetAllocatorAlt(StringVectorStorageAlt* self)
+	internal unsafe static StringVectorAllocator* GetAllocatorAlt(StringVectorStorageAlt* self)
 	{
-		return (qu*)self;
+		return (StringVectorAllocator*)self;
 	}
 
 	internal unsafe static StringVectorIterator* InitVectorIterator(StringVectorIterator* self, NarrowString* position, _Container_base0* owner)
@@ -2685,29 +2685,29 @@ internal partial class Module1
 		return (StringListValue*)self;
 	}
 
-	internal unsafe static void DeallocateListNodes(ew* self, StringListNode* ptr, ulong count)
+	internal unsafe static void DeallocateListNodes(StringListAllocator* self, StringListNode* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 48uL);
 	}
 
-	internal unsafe static vb* CopyAllocatorVb(vb* self, vb* allocator)
+	internal unsafe static NarrowStringAllocator* CopyAllocator(NarrowStringAllocator* self, NarrowStringAllocator* allocator)
 	{
 		return self;
 	}
 
-	internal unsafe static ulong GetMaxSizeQu(qu* self, _Nil tag)
+	internal unsafe static ulong GetMaxSize(StringVectorAllocator* self, _Nil tag)
 	{
 		return 576460752303423487uL;
 	}
 
-	internal unsafe static NarrowString* AllocateStringRange(qu* self, ulong count)
+	internal unsafe static NarrowString* AllocateStringRange(StringVectorAllocator* self, ulong count)
 	{
 		return (NarrowString*)AllocateBlock(count, 32uL, true);
 	}
 
-	internal unsafe static ew* GetAllocator(StringListStorage* self)
+	internal unsafe static StringListAllocator* GetAllocator(StringListStorage* self)
 	{
-		return (ew*)self;
+		return (StringListAllocator*)self;
 	}
 
 	internal unsafe static StringListNode* BuyListHead(StringListStorage* self)
@@ -2726,7 +2726,7 @@ internal partial class Module1
 		return node;
 	}
 
-	internal unsafe static void DeallocateStringRangeVb(vb* self, NarrowString* ptr, ulong count)
+	internal unsafe static void DeallocateStringRange(NarrowStringAllocator* self, NarrowString* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 32uL);
 	}
@@ -2736,17 +2736,17 @@ internal partial class Module1
 		return (WideStringValue*)self;
 	}
 
-	internal unsafe static ep* GetStringStreamAllocator(StringStreamString* self)
+	internal unsafe static WideStringCharAllocator* GetStringStreamAllocator(StringStreamString* self)
 	{
-		return (ep*)self;
+		return (WideStringCharAllocator*)self;
 	}
 
-	internal unsafe static ep* GetStringStreamAllocatorAlt(StringStreamString* self)
+	internal unsafe static WideStringCharAllocator* GetStringStreamAllocatorAlt(StringStreamString* self)
 	{
-		return (ep*)self;
+		return (WideStringCharAllocator*)self;
 	}
 
-	internal unsafe static et* CopyAllocatorEtAlt(et* self, et* allocator)
+	internal unsafe static WideCharAllocator* CopyAllocatorAlt(WideCharAllocator* self, WideCharAllocator* allocator)
 	{
 		return self;
 	}
@@ -2757,14 +2757,14 @@ internal partial class Module1
 		return *(long*)self == *(long*)other;
 	}
 
-	internal unsafe static ulong GetMaxSizeCq(cq* self)
+	internal unsafe static ulong GetMaxSize(WideCharAllocatorAlt* self)
 	{
-		// One less than the wide-character limit in GetMaxSizeEp, which leaves room for a
-		// terminating character.
+		// One less than the wide-character limit of a WideStringCharAllocator, which leaves room
+		// for a terminating character.
 		return 9223372036854775806uL;
 	}
 
-	internal unsafe static void DeallocateWideCharsEt(et* self, char* ptr, ulong count)
+	internal unsafe static void DeallocateWideChars(WideCharAllocator* self, char* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 2uL);
 	}
@@ -2774,9 +2774,9 @@ internal partial class Module1
 		return (TreeValue*)self;
 	}
 
-	internal unsafe static ts* GetAllocator(TreeAlt* self)
+	internal unsafe static TreeAllocator* GetAllocator(TreeAlt* self)
 	{
-		return (ts*)self;
+		return (TreeAllocator*)self;
 	}
 
 	internal unsafe static TreeNode** GetTreeNodeLinkAlt(TreeNode* node)
@@ -2784,7 +2784,7 @@ internal partial class Module1
 		return (TreeNode**)node;
 	}
 
-	internal unsafe static void DeallocateTreeNodesVf(vf* self, TreeNode* ptr, ulong count)
+	internal unsafe static void DeallocateTreeNodes(TreeNodeAllocator* self, TreeNode* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 24uL);
 	}
@@ -2794,79 +2794,79 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ew* GetAllocator(StringListStorageAlt* self)
+	internal unsafe static StringListAllocator* GetAllocator(StringListStorageAlt* self)
 	{
-		return (ew*)self;
+		return (StringListAllocator*)self;
 	}
 
-	internal unsafe static void DeallocateListNodesFc(fc* self, StringListNode* ptr, ulong count)
+	internal unsafe static void DeallocateListNodes(StringListNodeAllocator* self, StringListNode* ptr, ulong count)
 	{
 		DeallocateBlock(ptr, count, 48uL);
 	}
 
-	internal unsafe static ulong GetMaxSizeVb(vb* allocator)
+	internal unsafe static ulong GetMaxSize(NarrowStringAllocator* allocator)
 	{
 		return 576460752303423487uL;
 	}
 
-	internal unsafe static NarrowString* AllocateStringRangeVb(vb* self, ulong count)
+	internal unsafe static NarrowString* AllocateStringRange(NarrowStringAllocator* self, ulong count)
 	{
 		return (NarrowString*)AllocateBlock(count, 32uL, true);
 	}
 
 	[SpecialName]
-	internal unsafe static vb* AssignAllocatorVb(vb* self, vb* other)
+	internal unsafe static NarrowStringAllocator* AssignAllocator(NarrowStringAllocator* self, NarrowStringAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static ulong GetMaxSizeEp(ep* self, _Nil tag)
+	internal unsafe static ulong GetMaxSize(WideStringCharAllocator* self, _Nil tag)
 	{
 		// Equals ulong.MaxValue / 2 for 2-byte wide characters.
 		return 9223372036854775807uL;
 	}
 
-	internal unsafe static char* AllocateWideChars(ep* self, ulong count)
+	internal unsafe static char* AllocateWideChars(WideStringCharAllocator* self, ulong count)
 	{
 		return (char*)AllocateBlock(count, 2uL, true);
 	}
 
-	internal unsafe static TreeNode* AllocateTreeNodes(ts* self, ulong count)
+	internal unsafe static TreeNode* AllocateTreeNodes(TreeAllocator* self, ulong count)
 	{
 		return (TreeNode*)AllocateBlock(count, 24uL, true);
 	}
 
-	internal unsafe static StringListNode* AllocateListNodes(ew* self, ulong count)
+	internal unsafe static StringListNode* AllocateListNodes(StringListAllocator* self, ulong count)
 	{
 		return (StringListNode*)AllocateBlock(count, 48uL, true);
 	}
 
-	internal unsafe static ulong GetMaxSizeVbAlt(vb* self)
+	internal unsafe static ulong GetMaxSizeAlt(NarrowStringAllocator* self)
 	{
 		return 576460752303423487uL;
 	}
 
-	internal unsafe static ulong GetMaxSizeEt(et* allocator)
+	internal unsafe static ulong GetMaxSize(WideCharAllocator* allocator)
 	{
 		return 9223372036854775807uL;
 	}
 
-	internal unsafe static char* AllocateWideCharsEt(et* self, ulong count)
+	internal unsafe static char* AllocateWideChars(WideCharAllocator* self, ulong count)
 	{
 		return (char*)AllocateBlock(count, 2uL, true);
 	}
 
-	internal unsafe static TreeNode* AllocateTreeNodesVf(vf* self, ulong count)
+	internal unsafe static TreeNode* AllocateTreeNodes(TreeNodeAllocator* self, ulong count)
 	{
 		return (TreeNode*)AllocateBlock(count, 24uL, true);
 	}
 
-	internal unsafe static StringListNode* AllocateListNodesFc(fc* self, ulong count)
+	internal unsafe static StringListNode* AllocateListNodes(StringListNodeAllocator* self, ulong count)
 	{
 		return (StringListNode*)AllocateBlock(count, 48uL, true);
 	}
 
-	internal unsafe static ulong GetMaxSizeEtAlt(et* self)
+	internal unsafe static ulong GetMaxSizeAlt(WideCharAllocator* self)
 	{
 		return 9223372036854775807uL;
 	}
@@ -2886,13 +2886,13 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static qu* PassAllocatorQu(qu* arg)
+	internal unsafe static StringVectorAllocator* PassAllocator(StringVectorAllocator* arg)
 	{
 		return arg;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool AllocatorsDiffer(ef* left, ef* right)
+	internal unsafe static bool AllocatorsDiffer(StringCharAllocator* left, StringCharAllocator* right)
 	{
 		// Allocators of this type never differ, so storage can always be moved between instances
 		// instead of copied.
@@ -2903,10 +2903,10 @@ internal partial class Module1
 	{
 		// Moves a range of 32-byte elements into ptr and returns the new end. The vector itself
 		// serves as the allocator.
-		return MoveRange(first, last, ptr, (qu*)self);
+		return MoveRange(first, last, ptr, (StringVectorAllocator*)self);
 	}
 
-	internal unsafe static NarrowString* MoveRange(StringVectorIterator first, StringVectorIterator last, NarrowString* dest, qu* allocator)
+	internal unsafe static NarrowString* MoveRange(StringVectorIterator first, StringVectorIterator last, NarrowString* dest, StringVectorAllocator* allocator)
 	{
 		// Each string's 32 bytes move into dest as they are, so heap text changes owner without a
 		// copy. The source is left an empty inline string.
@@ -2920,7 +2920,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	internal unsafe static void CompatibleAllocatorStub(ef* left, ef* right)
+	internal unsafe static void CompatibleAllocatorStub(StringCharAllocator* left, StringCharAllocator* right)
 	{
 	}
 
@@ -2929,11 +2929,11 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static void DestroyPointerEp(ep* self, char** ptr)
+	internal unsafe static void DestroyPointer(WideStringCharAllocator* self, char** ptr)
 	{
 	}
 
-	internal unsafe static ep* PassAllocatorEp(ep* arg)
+	internal unsafe static WideStringCharAllocator* PassAllocator(WideStringCharAllocator* arg)
 	{
 		return arg;
 	}
@@ -2948,11 +2948,11 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static void DestroyPointerTs(ts* self, TreeNode** ptr)
+	internal unsafe static void DestroyPointer(TreeAllocator* self, TreeNode** ptr)
 	{
 	}
 
-	internal unsafe static qu* ConvertAllocatorQu(qu* self, vb* other)
+	internal unsafe static StringVectorAllocator* ConvertAllocator(StringVectorAllocator* self, NarrowStringAllocator* other)
 	{
 		return self;
 	}
@@ -2962,16 +2962,16 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static void DestroyPointerEw(ew* self, StringListNode** ptr)
+	internal unsafe static void DestroyPointer(StringListAllocator* self, StringListNode** ptr)
 	{
 	}
 
-	internal unsafe static ep* ConvertAllocatorEp(ep* self, et* other)
+	internal unsafe static WideStringCharAllocator* ConvertAllocator(WideStringCharAllocator* self, WideCharAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static void ConstructPointerEp(ep* self, char** ptr, char** source)
+	internal unsafe static void ConstructPointer(WideStringCharAllocator* self, char** ptr, char** source)
 	{
 		if (ptr != null)
 		{
@@ -2979,7 +2979,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructPointerTs(ts* self, TreeNode** ptr, TreeNode** source)
+	internal unsafe static void ConstructPointer(TreeAllocator* self, TreeNode** ptr, TreeNode** source)
 	{
 		if (ptr != null)
 		{
@@ -2987,7 +2987,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructPointerEw(ew* self, StringListNode** ptr, StringListNode** source)
+	internal unsafe static void ConstructPointer(StringListAllocator* self, StringListNode** ptr, StringListNode** source)
 	{
 		if (ptr != null)
 		{
@@ -2995,7 +2995,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static ts* PassAllocatorTs(ts* self)
+	internal unsafe static TreeAllocator* PassAllocator(TreeAllocator* self)
 	{
 		return self;
 	}
@@ -3005,7 +3005,7 @@ internal partial class Module1
 		return (StringListNode*)*(long*)self;
 	}
 
-	internal unsafe static vf* PassAllocatorVf(vf* self)
+	internal unsafe static TreeNodeAllocator* PassAllocator(TreeNodeAllocator* self)
 	{
 		return self;
 	}
@@ -3027,70 +3027,70 @@ internal partial class Module1
 		return *(long*)self - *(long*)other;
 	}
 
-	internal unsafe static ulong GetMaxSizeEw(ew* self, _Nil tag)
+	internal unsafe static ulong GetMaxSize(StringListAllocator* self, _Nil tag)
 	{
 		return 384307168202282325uL;
 	}
 
-	internal unsafe static ew* GetAllocatorAlt(StringListStorage* self)
+	internal unsafe static StringListAllocator* GetAllocatorAlt(StringListStorage* self)
 	{
-		return (ew*)self;
+		return (StringListAllocator*)self;
 	}
 
-	internal unsafe static ew* GetAllocatorAlt(StringListStorageAlt* self)
+	internal unsafe static StringListAllocator* GetAllocatorAlt(StringListStorageAlt* self)
 	{
-		return (ew*)self;
+		return (StringListAllocator*)self;
 	}
 
-	internal unsafe static ulong GetMaxSizeFc(fc* allocator)
-	{
-		return 384307168202282325uL;
-	}
-
-	internal unsafe static ulong GetMaxSizeFcAlt(fc* self)
+	internal unsafe static ulong GetMaxSize(StringListNodeAllocator* allocator)
 	{
 		return 384307168202282325uL;
 	}
 
-	internal unsafe static qu* PassAllocatorQuAlt(qu* arg)
+	internal unsafe static ulong GetMaxSizeAlt(StringListNodeAllocator* self)
+	{
+		return 384307168202282325uL;
+	}
+
+	internal unsafe static StringVectorAllocator* PassAllocatorAlt(StringVectorAllocator* arg)
 	{
 		return arg;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool AllocatorsEqual(ef* left, ef* right)
+	internal unsafe static bool AllocatorsEqual(StringCharAllocator* left, StringCharAllocator* right)
 	{
 		// Allocators of this type always compare equal.
 		return true;
 	}
 
-	internal unsafe static void CompatibleAllocatorStub(ef* left, ef* right, jr tag)
+	internal unsafe static void CompatibleAllocatorStub(StringCharAllocator* left, StringCharAllocator* right, AllocatorTag tag)
 	{
 	}
 
-	internal unsafe static void DestroyPointerEt(et* allocator, char** ptr)
+	internal unsafe static void DestroyPointer(WideCharAllocator* allocator, char** ptr)
 	{
 	}
 
-	internal unsafe static ep* PassAllocatorEpAlt(ep* arg)
-	{
-		return arg;
-	}
-
-	internal unsafe static void DestroyPointerVf(vf* allocator, TreeNode** ptr)
-	{
-	}
-
-	internal unsafe static vb* PassAllocatorVb(vb* arg)
+	internal unsafe static WideStringCharAllocator* PassAllocatorAlt(WideStringCharAllocator* arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static void DestroyPointerFc(fc* allocator, StringListNode** ptr)
+	internal unsafe static void DestroyPointer(TreeNodeAllocator* allocator, TreeNode** ptr)
 	{
 	}
 
-	internal unsafe static et* PassAllocatorEt(et* arg)
+	internal unsafe static NarrowStringAllocator* PassAllocator(NarrowStringAllocator* arg)
+	{
+		return arg;
+	}
+
+	internal unsafe static void DestroyPointer(StringListNodeAllocator* allocator, StringListNode** ptr)
+	{
+	}
+
+	internal unsafe static WideCharAllocator* PassAllocator(WideCharAllocator* arg)
 	{
 		return arg;
 	}
@@ -3100,7 +3100,7 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static void ConstructPointerEt(et* allocator, char** ptr, char** source)
+	internal unsafe static void ConstructPointer(WideCharAllocator* allocator, char** ptr, char** source)
 	{
 		if (ptr != null)
 		{
@@ -3113,7 +3113,7 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static void ConstructPointerVf(vf* allocator, TreeNode** ptr, TreeNode** source)
+	internal unsafe static void ConstructPointer(TreeNodeAllocator* allocator, TreeNode** ptr, TreeNode** source)
 	{
 		if (ptr != null)
 		{
@@ -3126,7 +3126,7 @@ internal partial class Module1
 		return arg;
 	}
 
-	internal unsafe static void ConstructPointerFc(fc* allocator, StringListNode** ptr, StringListNode** source)
+	internal unsafe static void ConstructPointer(StringListNodeAllocator* allocator, StringListNode** ptr, StringListNode** source)
 	{
 		if (ptr != null)
 		{
@@ -3134,29 +3134,29 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static qu* CopyAllocatorQu(qu* self, qu* other)
+	internal unsafe static StringVectorAllocator* CopyAllocator(StringVectorAllocator* self, StringVectorAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static ep* CopyAllocatorEp(ep* self, ep* other)
+	internal unsafe static WideStringCharAllocator* CopyAllocator(WideStringCharAllocator* self, WideStringCharAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static ef* CopyAllocatorEf(ef* self, ef* other)
+	internal unsafe static StringCharAllocator* CopyAllocator(StringCharAllocator* self, StringCharAllocator* other)
 	{
 		return self;
 	}
 
 	[SpecialName]
-	internal unsafe static ui* CopyUnsignedHolder(ui* self, ui* other)
+	internal unsafe static UnsignedHolder* CopyUnsignedHolder(UnsignedHolder* self, UnsignedHolder* other)
 	{
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool AllocatorsEqualEs(es* left, es* right)
+	internal unsafe static bool AllocatorsEqual(CharAllocator* left, CharAllocator* right)
 	{
 		return true;
 	}
@@ -3177,27 +3177,19 @@ internal partial class Module1
 		return destination;
 	}
 
-	internal unsafe static void DestroyPointerEtAlt(et* self, char** ptr)
+	internal unsafe static void DestroyPointerAlt(WideCharAllocator* self, char** ptr)
 	{
 	}
 
-	internal unsafe static void DestroyPointerVfAlt(vf* self, TreeNode** ptr)
+	internal unsafe static void DestroyPointerAlt(TreeNodeAllocator* self, TreeNode** ptr)
 	{
 	}
 
-	internal unsafe static void DestroyPointerFcAlt(fc* self, StringListNode** ptr)
+	internal unsafe static void DestroyPointerAlt(StringListNodeAllocator* self, StringListNode** ptr)
 	{
 	}
 
-	internal unsafe static void ConstructPointerEtAlt(et* self, char** ptr, char** source)
-	{
-		if (ptr != null)
-		{
-			*(long*)ptr = *(long*)source;
-		}
-	}
-
-	internal unsafe static void ConstructPointerVfAlt(vf* self, TreeNode** ptr, TreeNode** source)
+	internal unsafe static void ConstructPointerAlt(WideCharAllocator* self, char** ptr, char** source)
 	{
 		if (ptr != null)
 		{
@@ -3205,7 +3197,15 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructPointerFcAlt(fc* self, StringListNode** ptr, StringListNode** source)
+	internal unsafe static void ConstructPointerAlt(TreeNodeAllocator* self, TreeNode** ptr, TreeNode** source)
+	{
+		if (ptr != null)
+		{
+			*(long*)ptr = *(long*)source;
+		}
+	}
+
+	internal unsafe static void ConstructPointerAlt(StringListNodeAllocator* self, StringListNode** ptr, StringListNode** source)
 	{
 		if (ptr != null)
 		{
@@ -3218,7 +3218,7 @@ internal partial class Module1
 		return (NarrowString*)*(long*)self;
 	}
 
-	internal unsafe static ew* SelectAllocatorEw(ew* self, ew* other, _Nil tag)
+	internal unsafe static StringListAllocator* SelectAllocator(StringListAllocator* self, StringListAllocator* other, _Nil tag)
 	{
 		return other;
 	}
@@ -3229,23 +3229,23 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static fc* CopyAllocatorFc(fc* self, fc* allocator)
+	internal unsafe static StringListNodeAllocator* CopyAllocator(StringListNodeAllocator* self, StringListNodeAllocator* allocator)
 	{
 		return self;
 	}
 
 	[SpecialName]
-	internal unsafe static fc* AssignAllocatorFc(fc* self, fc* other)
+	internal unsafe static StringListNodeAllocator* AssignAllocator(StringListNodeAllocator* self, StringListNodeAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static _Any_tag* CopyAnyTag(_Any_tag* self, jr* tag)
+	internal unsafe static _Any_tag* CopyAnyTag(_Any_tag* self, AllocatorTag* tag)
 	{
 		return self;
 	}
 
-	internal unsafe static ew* ConvertAllocatorEw(ew* self, fc* other)
+	internal unsafe static StringListAllocator* ConvertAllocator(StringListAllocator* self, StringListNodeAllocator* other)
 	{
 		return self;
 	}
@@ -3256,47 +3256,47 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyStringRange(qu* self, NarrowString* first, NarrowString* last)
+	internal unsafe static void DestroyStringRange(StringVectorAllocator* self, NarrowString* first, NarrowString* last)
 	{
-		DestroyRangeVb((vb*)self, first, last);
+		DestroyRange((NarrowStringAllocator*)self, first, last);
 	}
 
-	internal unsafe static ew* PassAllocatorEw(ew* arg)
-	{
-		return arg;
-	}
-
-	internal unsafe static fc* PassAllocatorFc(fc* arg)
+	internal unsafe static StringListAllocator* PassAllocator(StringListAllocator* arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static void DestroyStringRangeVb(vb* allocator, NarrowString* first, NarrowString* last)
+	internal unsafe static StringListNodeAllocator* PassAllocator(StringListNodeAllocator* arg)
 	{
-		DestroyRangeVb(allocator, first, last);
+		return arg;
 	}
 
-	internal unsafe static ew* CopyAllocatorEw(ew* self, ew* other)
+	internal unsafe static void DestroyStringRange(NarrowStringAllocator* allocator, NarrowString* first, NarrowString* last)
+	{
+		DestroyRange(allocator, first, last);
+	}
+
+	internal unsafe static StringListAllocator* CopyAllocator(StringListAllocator* self, StringListAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static ew* PassAllocatorEwAlt(ew* arg)
+	internal unsafe static StringListAllocator* PassAllocatorAlt(StringListAllocator* arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static void DestroyStringRangeEw(ew* self, NarrowString* first, NarrowString* last)
+	internal unsafe static void DestroyStringRange(StringListAllocator* self, NarrowString* first, NarrowString* last)
 	{
-		DestroyRangeFc((fc*)self, first, last);
+		DestroyRange((StringListNodeAllocator*)self, first, last);
 	}
 
-	internal unsafe static void DestroyStringRangeFc(fc* allocator, NarrowString* first, NarrowString* last)
+	internal unsafe static void DestroyStringRange(StringListNodeAllocator* allocator, NarrowString* first, NarrowString* last)
 	{
-		DestroyRangeFc(allocator, first, last);
+		DestroyRange(allocator, first, last);
 	}
 
-	internal unsafe static void DestroyRangeVb(vb* allocator, NarrowString* first, NarrowString* last)
+	internal unsafe static void DestroyRange(NarrowStringAllocator* allocator, NarrowString* first, NarrowString* last)
 	{
 		// Destroying a string gives its heap block back, if it has one.
 		for (NarrowString* item = first; item != last; item++)
@@ -3305,9 +3305,9 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyRangeFc(fc* allocator, NarrowString* first, NarrowString* last)
+	internal unsafe static void DestroyRange(StringListNodeAllocator* allocator, NarrowString* first, NarrowString* last)
 	{
-		DestroyRangeVb((vb*)allocator, first, last);
+		DestroyRange((NarrowStringAllocator*)allocator, first, last);
 	}
 
 	internal static void LogInfo(string msg)
@@ -3768,11 +3768,11 @@ internal partial class Module1
 		sbyte* text = ((sizes[1] > 15) ? (*(sbyte**)self) : ((sbyte*)self));
 		if (newSize > sizes[1])
 		{
-			sbyte* larger = AllocateChars((ef*)self, newSize + 1);
+			sbyte* larger = AllocateChars((StringCharAllocator*)self, newSize + 1);
 			CopyChars(larger, text, sizes[0]);
 			if (sizes[1] > 15)
 			{
-				DeallocateChars((ef*)self, text, sizes[1] + 1);
+				DeallocateChars((StringCharAllocator*)self, text, sizes[1] + 1);
 			}
 			*(sbyte**)self = larger;
 			sizes[1] = newSize;
@@ -3811,27 +3811,27 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ew* SelectAllocatorEwAlt(ew* self)
+	internal unsafe static StringListAllocator* SelectAllocatorAlt(StringListAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static fc* SelectAllocatorFc(fc* self)
+	internal unsafe static StringListNodeAllocator* SelectAllocator(StringListNodeAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static cq* PassAllocatorCq(cq* arg)
+	internal unsafe static WideCharAllocatorAlt* PassAllocator(WideCharAllocatorAlt* arg)
 	{
 		return arg;
 	}
 
-	internal unsafe static ep* SelectAllocatorEpAlt(ep* self)
+	internal unsafe static WideStringCharAllocator* SelectAllocatorAlt(WideStringCharAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static et* SelectAllocatorEt(et* self)
+	internal unsafe static WideCharAllocator* SelectAllocator(WideCharAllocator* self)
 	{
 		return self;
 	}

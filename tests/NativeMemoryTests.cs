@@ -35,26 +35,31 @@ public unsafe class NativeMemoryTests
 	[Fact]
 	public void AllocatorsTakeBlocksFromNewAndRefuseOverflow()
 	{
+		StringCharAllocator* charAllocator = null;
+		WideStringCharAllocator* wideCharAllocator = null;
+		StringVectorAllocator* vectorAllocator = null;
+		TreeAllocator* treeAllocator = null;
+		StringListAllocator* listAllocator = null;
 		Module1.delete(Module1.@new(1uL), 1uL);
-		sbyte* chars = Module1.AllocateChars(null, 40uL);
-		Module1.DeallocateChars(null, chars, 40uL);
+		sbyte* chars = Module1.AllocateChars(charAllocator, 40uL);
+		Module1.DeallocateChars(charAllocator, chars, 40uL);
 		// The block went back through delete: the next request of its size gets it again.
 		Assert.Equal((IntPtr)chars, (IntPtr)Module1.@new(40uL));
 		Module1.delete(chars, 40uL);
-		char* wide = Module1.AllocateWideChars(null, 3uL);
-		Module1.DeallocateWideChars(null, wide, 3uL);
-		NarrowString* strings = Module1.AllocateStringRange(null, 2uL);
-		Module1.DeallocateStringRange(null, strings, 2uL);
-		TreeNode* treeNodes = Module1.AllocateTreeNodes(null, 2uL);
-		Module1.DeallocateTreeNodes(null, treeNodes, 2uL);
-		StringListNode* listNodes = Module1.AllocateListNodes(null, 2uL);
-		Module1.DeallocateListNodes(null, listNodes, 2uL);
-		Assert.True(Module1.AllocateChars(null, 0uL) == null);
-		Assert.True(Module1.AllocateListNodes(null, 0uL) == null);
+		char* wide = Module1.AllocateWideChars(wideCharAllocator, 3uL);
+		Module1.DeallocateWideChars(wideCharAllocator, wide, 3uL);
+		NarrowString* strings = Module1.AllocateStringRange(vectorAllocator, 2uL);
+		Module1.DeallocateStringRange(vectorAllocator, strings, 2uL);
+		TreeNode* treeNodes = Module1.AllocateTreeNodes(treeAllocator, 2uL);
+		Module1.DeallocateTreeNodes(treeAllocator, treeNodes, 2uL);
+		StringListNode* listNodes = Module1.AllocateListNodes(listAllocator, 2uL);
+		Module1.DeallocateListNodes(listAllocator, listNodes, 2uL);
+		Assert.True(Module1.AllocateChars(charAllocator, 0uL) == null);
+		Assert.True(Module1.AllocateListNodes(listAllocator, 0uL) == null);
 		// One element past each allocator's max size no longer fits in a byte count.
-		Assert.Throws<OverflowException>(() => { Module1.AllocateStringRange(null, Module1.GetMaxSizeQu(null, default) + 1); });
-		Assert.Throws<OverflowException>(() => { Module1.AllocateListNodes(null, Module1.GetMaxSizeEw(null, default) + 1); });
-		Assert.Throws<OverflowException>(() => { Module1.AllocateWideChars(null, Module1.GetMaxSizeEp(null, default) + 1); });
+		Assert.Throws<OverflowException>(() => { Module1.AllocateStringRange(vectorAllocator, Module1.GetMaxSize(vectorAllocator, default) + 1); });
+		Assert.Throws<OverflowException>(() => { Module1.AllocateListNodes(listAllocator, Module1.GetMaxSize(listAllocator, default) + 1); });
+		Assert.Throws<OverflowException>(() => { Module1.AllocateWideChars(wideCharAllocator, Module1.GetMaxSize(wideCharAllocator, default) + 1); });
 	}
 
 	[Fact]
@@ -100,14 +105,14 @@ public unsafe class NativeMemoryTests
 		Module1.AssignString(&b, &a);
 		Assert.Equal("xx", Text(&b));
 		Assert.Equal(15uL, *(ulong*)((byte*)&b + 24));
-		Module1.DestroyStringRange(null, &a, &a + 1);
+		Module1.DestroyStringRange((StringVectorAllocator*)null, &a, &a + 1);
 		Assert.Equal(15uL, *(ulong*)((byte*)&a + 24));
 	}
 
 	[Fact]
 	public void AVectorMovesItsStringsAndReleasesItsStorage()
 	{
-		NarrowString* items = Module1.AllocateStringRange(null, 2uL);
+		NarrowString* items = Module1.AllocateStringRange((StringVectorAllocator*)null, 2uL);
 		Init(items);
 		Init(items + 1);
 		Module1.TidyString(items, 20uL, (sbyte)'a');
@@ -121,7 +126,7 @@ public unsafe class NativeMemoryTests
 		StringVectorIterator last;
 		Module1.InitVectorIterator(&first, items, null);
 		Module1.InitVectorIterator(&last, items + 2, null);
-		NarrowString* moved = Module1.AllocateStringRange(null, 2uL);
+		NarrowString* moved = Module1.AllocateStringRange((StringVectorAllocator*)null, 2uL);
 		Assert.Equal((IntPtr)(moved + 2), (IntPtr)Module1.MoveRange(&vector, first, last, moved));
 		Assert.Equal(new string('a', 20), Text(moved));
 		Assert.Equal("b", Text(moved + 1));

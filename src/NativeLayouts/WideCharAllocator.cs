@@ -3,7 +3,7 @@ namespace NativeLayouts
     /// <summary>
     /// A stateless wide-character allocator: one byte in native code, no state.
     /// </summary>
-    internal struct cq
+    internal struct WideCharAllocator
     {
     }
 }

@@ -3,7 +3,7 @@ namespace NativeLayouts
     /// <summary>
     /// A stateless character allocator: one byte in native code, no state.
     /// </summary>
-    internal struct ef
+    internal struct CharAllocator
     {
     }
 }

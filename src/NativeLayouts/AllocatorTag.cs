@@ -3,7 +3,7 @@ namespace NativeLayouts
     /// <summary>
     /// A tag type: one byte in native code, no state.
     /// </summary>
-    internal struct jr
+    internal struct AllocatorTag
     {
     }
 }

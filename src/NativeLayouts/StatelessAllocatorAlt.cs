@@ -3,7 +3,7 @@ namespace NativeLayouts
     /// <summary>
     /// A stateless allocator: one byte in native code, no state.
     /// </summary>
-    internal struct cb
+    internal struct StatelessAllocatorAlt
     {
     }
 }
