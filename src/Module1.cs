@@ -294,7 +294,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void EngineSetCallback(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallback(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -337,7 +337,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void EngineSetCallbackB(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackB(engine_t* engine, CallbackHolder* callback);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -480,7 +480,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void EngineSetCallbackC(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackC(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -489,7 +489,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void EngineSetCallbackD(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackD(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -547,7 +547,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void EngineSetCallbackE(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackE(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
@@ -673,7 +673,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void EngineSetCallbackF(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackF(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -851,7 +851,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void EngineSetCallbackG(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackG(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -860,7 +860,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void EngineSetCallbackH(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackH(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -1002,7 +1002,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void EngineSetCallbackI(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackI(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1169,7 +1169,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void EngineSetCallbackJ(engine_t* engine, nc* callback);
+	internal unsafe static extern void EngineSetCallbackJ(engine_t* engine, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1183,7 +1183,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void EngineSetNamedCallback(engine_t* engine, sbyte* name, int length, nc* callback);
+	internal unsafe static extern void EngineSetNamedCallback(engine_t* engine, sbyte* name, int length, CallbackHolder* callback);
 
 	[DllImport("module_native")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -2346,12 +2346,12 @@ internal partial class Module1
 		DeallocateBlock((void*)*(long*)self, 1uL, 24uL);
 	}
 
-	internal unsafe static void DestroyNcStorage(nc* self)
+	internal unsafe static void DestroyStorage(CallbackHolder* self)
 	{
-		ReleaseNcStorage(self);
+		ReleaseStorage(self);
 	}
 
-	internal unsafe static void ReleaseNcStorage(nc* self)
+	internal unsafe static void ReleaseStorage(CallbackHolder* self)
 	{
 		// The pointer to the held callable sits in the holder's last 8 bytes.
 		*(long*)((byte*)self + 56) = 0L;
@@ -2372,12 +2372,12 @@ internal partial class Module1
 		return (StringVectorAllocator*)self;
 	}
 
-	internal unsafe static void DestroyNfStorage(nf* self)
+	internal unsafe static void DestroyStorage(CallbackHolderAlt* self)
 	{
-		ReleaseNfStorage(self);
+		ReleaseStorage(self);
 	}
 
-	internal unsafe static void ReleaseNfStorage(nf* self)
+	internal unsafe static void ReleaseStorage(CallbackHolderAlt* self)
 	{
 		*(long*)((byte*)self + 56) = 0L;
 	}
@@ -2517,7 +2517,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void* GetNfPointer(nf* self)
+	internal unsafe static void* GetPointer(CallbackHolderAlt* self)
 	{
 		return self;
 	}
@@ -2789,7 +2789,7 @@ internal partial class Module1
 		DeallocateBlock(ptr, count, 24uL);
 	}
 
-	internal unsafe static void* GetNfPointerAlt(nf* self)
+	internal unsafe static void* GetPointerAlt(CallbackHolderAlt* self)
 	{
 		return self;
 	}
@@ -4778,32 +4778,32 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool KbIteratorNotEqual(kb* self, kb* other)
+	internal unsafe static bool IteratorNotEqual(LinkedNodeIterator* self, LinkedNodeIterator* other)
 	{
 		return *(long*)self != *(long*)other;
 	}
 
-	internal unsafe static kb* AdvanceKbIterator(kb* self)
+	internal unsafe static LinkedNodeIterator* AdvanceIterator(LinkedNodeIterator* self)
 	{
 		// Advancing resets the underlying node slot to zero instead of following a link. The
 		// result then compares equal to a reset iterator.
-		ResetOtNode((ot*)self);
+		ResetNode((LinkedNodeSlot*)self);
 		return self;
 	}
 
-	internal unsafe static md* GetKbValue(kb* self)
+	internal unsafe static LinkedNodeValue* GetIteratorValue(LinkedNodeIterator* self)
 	{
 		// For these nodes the value starts at byte offset 32.
-		return (md*)(*(long*)self + 32L);
+		return (LinkedNodeValue*)(*(long*)self + 32L);
 	}
 
-	internal unsafe static kb* ResetKbIterator(kb* self)
+	internal unsafe static LinkedNodeIterator* ResetIterator(LinkedNodeIterator* self)
 	{
 		*(long*)self = 0L;
 		return self;
 	}
 
-	internal unsafe static kb* GetKbBegin(me* self, kb* result)
+	internal unsafe static LinkedNodeIterator* GetBegin(LinkedNodeListRef* self, LinkedNodeIterator* result)
 	{
 		*(long*)result = *(long*)self;
 		return result;
@@ -4846,77 +4846,78 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static md* PassMdValue(md* value)
+	internal unsafe static LinkedNodeValue* PassValue(LinkedNodeValue* value)
 	{
 		return value;
 	}
 
-	internal unsafe static ot* ResetOtNode(ot* self)
+	internal unsafe static LinkedNodeSlot* ResetNode(LinkedNodeSlot* self)
 	{
 		*(long*)self = 0L;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool KbIteratorEqual(kb* self, kb* other)
+	internal unsafe static bool IteratorEqual(LinkedNodeIterator* self, LinkedNodeIterator* other)
 	{
 		return *(long*)self == *(long*)other;
 	}
 
-	internal unsafe static md* GetKbValueAlt(kb* self)
+	internal unsafe static LinkedNodeValue* GetIteratorValueAlt(LinkedNodeIterator* self)
 	{
-		return (md*)(*(long*)self + 32L);
+		return (LinkedNodeValue*)(*(long*)self + 32L);
 	}
 
-	internal unsafe static kb* InitKbIterator(kb* self, ou* node, pd* list)
-	{
-		*(long*)self = (long)node;
-		return self;
-	}
-
-	internal unsafe static ou** GetPeHead(pe* self)
-	{
-		return (ou**)self;
-	}
-
-	internal unsafe static pd* GetPeList(pe* self)
-	{
-		return (pd*)self;
-	}
-
-	internal unsafe static ou** GetMeHead(me* self)
-	{
-		// Unlike GetPeHead, this reads the stored pointer and does not reinterpret self.
-		return (ou**)*(long*)self;
-	}
-
-	internal unsafe static ot* InitOtNode(ot* self, ou* node, pd* list)
+	internal unsafe static LinkedNodeIterator* InitIterator(LinkedNodeIterator* self, LinkedNode* node, LinkedNodeListValue* list)
 	{
 		*(long*)self = (long)node;
 		return self;
 	}
 
-	internal unsafe static sj* GetSiValue(si* self)
+	internal unsafe static LinkedNode** GetHead(LinkedNodeList* self)
 	{
-		return (sj*)self;
+		return (LinkedNode**)self;
 	}
 
-	internal unsafe static pd* GetSjList(sj* self)
+	internal unsafe static LinkedNodeListValue* GetList(LinkedNodeList* self)
 	{
-		return (pd*)self;
+		return (LinkedNodeListValue*)self;
 	}
 
-	internal unsafe static ou** GetOuLink(ou* node)
+	internal unsafe static LinkedNode** GetHead(LinkedNodeListRef* self)
 	{
-		return (ou**)node;
+		// Unlike GetHead of a LinkedNodeList, this reads the stored pointer and does not
+		// reinterpret self.
+		return (LinkedNode**)*(long*)self;
 	}
 
-	internal unsafe static ou** GetOuLinkAlt(ou* node)
+	internal unsafe static LinkedNodeSlot* InitNode(LinkedNodeSlot* self, LinkedNode* node, LinkedNodeListValue* list)
 	{
-		return (ou**)node;
+		*(long*)self = (long)node;
+		return self;
 	}
 
-	internal unsafe static md* PassMdValueAlt(md* value)
+	internal unsafe static LinkedNodeContainerValue* GetValue(LinkedNodeContainer* self)
+	{
+		return (LinkedNodeContainerValue*)self;
+	}
+
+	internal unsafe static LinkedNodeListValue* GetList(LinkedNodeContainerValue* self)
+	{
+		return (LinkedNodeListValue*)self;
+	}
+
+	internal unsafe static LinkedNode** GetNodeLink(LinkedNode* node)
+	{
+		return (LinkedNode**)node;
+	}
+
+	internal unsafe static LinkedNode** GetNodeLinkAlt(LinkedNode* node)
+	{
+		return (LinkedNode**)node;
+	}
+
+	internal unsafe static LinkedNodeValue* PassValueAlt(LinkedNodeValue* value)
 	{
 		return value;
 	}

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Opaque value part of an si; managed code passes only pointers to it.
+    /// Opaque list node; its first 8 bytes link to the next node.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct sj
+    internal struct LinkedNode
     {
         private long pad;
     }

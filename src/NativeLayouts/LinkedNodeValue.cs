@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Opaque value of an ou node; managed code passes only pointers to it.
+    /// Opaque value of a LinkedNode; managed code passes only pointers to it.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct md
+    internal struct LinkedNodeValue
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A node slot: the 8 bytes are an ou node or 0.
+    /// Holds a callback: the callable's storage, with the pointer to the held callable in the last 8 bytes (null when empty).
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 64)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ot
+    internal struct CallbackHolder
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Opaque list node; its first 8 bytes link to the next node.
+    /// Holds a callback: the callable's storage, with the pointer to the held callable in the last 8 bytes (null when empty).
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 64)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct ou
+    internal struct CallbackHolderAlt
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list whose first 8 bytes point at its head node.
+    /// A list whose first 8 bytes are its head node.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct me
+    internal struct LinkedNodeList
     {
         private long pad;
     }

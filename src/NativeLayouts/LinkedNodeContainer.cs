@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// A list whose first 8 bytes are its head node.
+    /// Opaque record whose value part is a LinkedNodeContainerValue.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct pe
+    internal struct LinkedNodeContainer
     {
         private long pad;
     }

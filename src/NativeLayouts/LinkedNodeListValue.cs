@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Opaque record whose value part is an sj.
+    /// Opaque list value; managed code passes only pointers to it.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct si
+    internal struct LinkedNodeListValue
     {
         private long pad;
     }

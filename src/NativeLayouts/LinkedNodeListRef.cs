@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// An iterator over ou nodes: the 8 bytes are the node, whose value starts 32 bytes in.
+    /// A list whose first 8 bytes point at its head node.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct kb
+    internal struct LinkedNodeListRef
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds a callback: the callable's storage, with the pointer to the held callable in the last 8 bytes (null when empty).
+    /// A node slot: the 8 bytes are a LinkedNode or 0.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 64)]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct nf
+    internal struct LinkedNodeSlot
     {
         private long pad;
     }

@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Opaque list value; managed code passes only pointers to it.
+    /// An iterator over LinkedNodes: the 8 bytes are the node, whose value starts 32 bytes in.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct pd
+    internal struct LinkedNodeIterator
     {
         private long pad;
     }

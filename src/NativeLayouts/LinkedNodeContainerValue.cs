@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace NativeLayouts
 {
     /// <summary>
-    /// Holds a callback: the callable's storage, with the pointer to the held callable in the last 8 bytes (null when empty).
+    /// Opaque value part of a LinkedNodeContainer; managed code passes only pointers to it.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 64)]
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     [NativeCppClass]
     [UnsafeValueType]
-    internal struct nc
+    internal struct LinkedNodeContainerValue
     {
         private long pad;
     }
