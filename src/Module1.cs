@@ -3350,7 +3350,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static NetworkStream GetNetworkStreamHandle(NetworkStreamHandle* self)
+	internal unsafe static NetworkStream GetNetworkStreamAlt(NetworkStreamHandle* self)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
@@ -3359,7 +3359,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static NetworkStreamHandle* SetNetworkStreamHandle(NetworkStreamHandle* self, NetworkStream value)
+	internal unsafe static NetworkStreamHandle* AssignNetworkStream(NetworkStreamHandle* self, NetworkStream value)
 	{
 		IntPtr ptr = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)ptr;
