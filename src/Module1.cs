@@ -1907,9 +1907,9 @@ internal partial class Module1
 	{
 		// The capture copies the section pointer into self and then enters it. The matching leave
 		// must use the same pointer.
-		long num = *(long*)capture;
-		*(long*)self = num;
-		EnterCriticalSection((_RTL_CRITICAL_SECTION*)num);
+		long section = *(long*)capture;
+		*(long*)self = section;
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)section);
 		return self;
 	}
 
@@ -3839,10 +3839,10 @@ internal partial class Module1
 	internal unsafe static control_lib.lua.socket_imp_t* CreateSocketImport()
 	{
 		// Same pattern as the other Create*Import methods. The 48-byte block is freed in finally
-		// only if construction threw before the flag was set. On success, ownership passes to the
-		// caller.
+		// only if construction threw before constructed was set. On success, ownership passes to
+		// the caller.
 		control_lib.lua.net_socket_t* ptr = (control_lib.lua.net_socket_t*)@new(48uL);
-		bool flag = false;
+		bool constructed = false;
 		control_lib.lua.net_socket_t* result;
 		try
 		{
@@ -3851,17 +3851,17 @@ internal partial class Module1
 			if (ptr != null)
 			{
 				result = ConstructNetSocket(ptr);
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				result = null;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete(ptr, 48uL);
 			}
@@ -3884,24 +3884,24 @@ internal partial class Module1
 		// Same rule with a 24-byte block. The size given to delete must equal the size given to
 		// new.
 		control_lib.lua.net_socket_server_t* ptr = (control_lib.lua.net_socket_server_t*)@new(24uL);
-		bool flag = false;
+		bool constructed = false;
 		control_lib.lua.net_socket_server_t* result;
 		try
 		{
 			if (ptr != null)
 			{
 				result = ConstructNetSocketServer(ptr);
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				result = null;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete(ptr, 24uL);
 			}
@@ -4040,17 +4040,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool __scrt_is_safe_for_managed_code()
 	{
-		int num;
 		// A reason above 1 is treated as fit for managed code. Reasons 0 and 1 are not.
-		if (__scrt_native_dllmain_reason > 1)
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		return num != 0;
+		return __scrt_native_dllmain_reason > 1;
 	}
 
 	[SecuritySafeCritical]
@@ -4077,19 +4068,10 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal static bool IsRuntimeShuttingDown()
 	{
-		int num;
 		// True while the default domain is starting without active native startup, or while a
 		// secondary domain is starting before either the domain or the native runtime has been set
 		// up.
-		if (IsDefaultDomainStarting() && !NativeStartupActive || IsSecondaryDomainStarting() && !IsDomainStarted && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		return (byte)num != 0;
+		return IsDefaultDomainStarting() && !NativeStartupActive || IsSecondaryDomainStarting() && !IsDomainStarted && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -4245,11 +4227,11 @@ internal partial class Module1
 			// Compute whether this was the last user before running the app exit callback, so the
 			// domain-wide cleanup runs only once, by whichever unload drops ModuleUseCount to
 			// zero.
-			bool flag = Interlocked.Decrement(ref ModuleUseCount) == 0;
+			bool lastUser = Interlocked.Decrement(ref ModuleUseCount) == 0;
 			// Per-domain exit callbacks always run first. Shared cleanup follows only when no
 			// other user of the module remains.
 			RunAppExitCallback();
-			if (flag)
+			if (lastUser)
 			{
 				RunDomainExitCleanup();
 			}
@@ -4265,9 +4247,9 @@ internal partial class Module1
 		// mirrors the order used in OnAppDomainUnload.
 		try
 		{
-			bool flag = Interlocked.Decrement(ref ModuleUseCount) == 0;
+			bool lastUser = Interlocked.Decrement(ref ModuleUseCount) == 0;
 			RunAppExitCallback();
-			if (flag)
+			if (lastUser)
 			{
 				RunDomainExitCleanup();
 			}
@@ -4327,13 +4309,13 @@ internal partial class Module1
 	{
 		// Set only after the increment has happened, so the catch blocks roll back the count only
 		// if it was actually taken.
-		bool flag = false;
+		bool incremented = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
 			SetLoadMessage((LoadMessageHandle*)self, "The C++ module failed to load.\n");
 			// The increment sits in an empty try's finally inside a constrained region. A thread
-			// abort therefore cannot land between the increment and setting the flag.
+			// abort therefore cannot land between the increment and setting incremented.
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -4341,7 +4323,7 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref ModuleUseCount);
-				flag = true;
+				incremented = true;
 			}
 			// If this throws, the message set just above is what the caller sees, unless a later
 			// step has replaced it.
@@ -4349,7 +4331,7 @@ internal partial class Module1
 		}
 		catch (Exception innerException)
 		{
-			if (flag)
+			if (incremented)
 			{
 				UnregisterModuleLoad(self, innerException);
 			}
@@ -4359,7 +4341,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (incremented)
 			{
 				UnregisterModuleLoad(self, null);
 			}
@@ -4502,8 +4484,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasThreadValue()
 	{
-		int num = ((GetThreadValue() == null) ? 0 : 1);
-		return (byte)num != 0;
+		return GetThreadValue() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -4599,11 +4580,10 @@ internal partial class Module1
 	{
 		// The exit list gets 256 bytes of unmanaged memory. At 8 bytes per function pointer that
 		// is the 32 entries recorded in ExitListSize.
-		bool flag = true;
 		int result = 0;
 		// Allocation happens only when a per-thread scope value exists. If none exists, this
 		// returns 0 and the list stays unset.
-		if (EnterAndCheckThreadScope() == flag)
+		if (EnterAndCheckThreadScope())
 		{
 			IntPtr ptr = Marshal.AllocHGlobal(256);
 			// The list head is kept in encoded form with EncodePointer. Readers must pass it
@@ -4621,10 +4601,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
 		// Same layout as _initatexit_m: 256 bytes hold 32 entries of 8 bytes, with an encoded
 		// head. This version reports 1 even when no list was allocated.
-		if (EnterAndCheckThreadScope() == flag)
+		if (EnterAndCheckThreadScope())
 		{
 			IntPtr ptr = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(ptr.ToPointer());
@@ -4657,27 +4636,27 @@ internal partial class Module1
 
 	internal unsafe static control_lib.lua.serial_imp_t* CreateSerialImport(sbyte* port_name, [MarshalAs(UnmanagedType.U1)] bool b_blocking_read)
 	{
-		// The block is 24 bytes. The flag stays false only when ConstructWinSerial throws, and
+		// The block is 24 bytes. constructed stays false only when ConstructWinSerial throws, and
 		// only then is the block released.
 		control_lib.lua.win_serial_t* ptr = (control_lib.lua.win_serial_t*)@new(24uL);
-		bool flag = false;
+		bool constructed = false;
 		control_lib.lua.win_serial_t* result;
 		try
 		{
 			if (ptr != null)
 			{
 				result = ConstructWinSerial(ptr, port_name, b_blocking_read);
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				result = null;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete(ptr, 24uL);
 			}
@@ -4745,24 +4724,24 @@ internal partial class Module1
 	{
 		// Same allocation and rollback pattern with a 16-byte block.
 		control_lib.lua.win_http_t* ptr = (control_lib.lua.win_http_t*)@new(16uL);
-		bool flag = false;
+		bool constructed = false;
 		control_lib.lua.win_http_t* result;
 		try
 		{
 			if (ptr != null)
 			{
 				result = ConstructWinHttp(ptr);
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				result = null;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete(ptr, 16uL);
 			}
@@ -4926,24 +4905,24 @@ internal partial class Module1
 	{
 		// Same allocation and rollback pattern with a 32-byte block.
 		control_lib.lua.udp_socket_t* ptr = (control_lib.lua.udp_socket_t*)@new(32uL);
-		bool flag = false;
+		bool constructed = false;
 		control_lib.lua.udp_socket_t* result;
 		try
 		{
 			if (ptr != null)
 			{
 				result = ConstructUdpSocket(ptr);
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				result = null;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete(ptr, 32uL);
 			}
