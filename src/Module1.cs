@@ -1388,8 +1388,7 @@ internal partial class Module1
 	{
 		// A zero count skips memmove and returns the destination unchanged, matching memmove's
 		// return of its first argument.
-		sbyte* result = ((count != 0L) ? (sbyte*)memmove(first1, first2, count) : first1);
-		return result;
+		return (count != 0L) ? (sbyte*)memmove(first1, first2, count) : first1;
 	}
 
 	internal unsafe static void AssignChar(sbyte* left, sbyte* right)
@@ -1873,8 +1872,7 @@ internal partial class Module1
 	{
 		// Zero characters skip the call. Otherwise the length is doubled into bytes, as in
 		// wmemmove.
-		char* result = ((count != 0L) ? ((char*)memmove(first1, first2, count * 2)) : first1);
-		return result;
+		return (count != 0L) ? (char*)memmove(first1, first2, count * 2) : first1;
 	}
 
 	internal unsafe static void AssignWideChar(char* left, char* right)
@@ -3807,8 +3805,7 @@ internal partial class Module1
 	internal unsafe static ulong* MinPointer(ulong* left, ulong* right)
 	{
 		// Returns the left pointer when the values are equal. Ties favour the first argument.
-		ulong* result = ((*right >= *left) ? left : right);
-		return result;
+		return (*right >= *left) ? left : right;
 	}
 
 	internal unsafe static StringListAllocator* SelectAllocatorAlt(StringListAllocator* self)
@@ -4588,7 +4585,7 @@ internal partial class Module1
 			IntPtr ptr = Marshal.AllocHGlobal(256);
 			// The list head is kept in encoded form with EncodePointer. Readers must pass it
 			// through DecodePointer before dereferencing it.
-			ExitListBegin = (delegate*<void>*)EncodePointer(ptr.ToPointer());
+			ExitListBegin = EncodePointer(ptr.ToPointer());
 			// Begin equals end, so the list starts empty.
 			ExitListEnd = ExitListBegin;
 			ExitListSize = 32uL;
@@ -4606,7 +4603,7 @@ internal partial class Module1
 		if (EnterAndCheckThreadScope())
 		{
 			IntPtr ptr = Marshal.AllocHGlobal(256);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(ptr.ToPointer());
+			__onexitbegin_app_domain = EncodePointer(ptr.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32uL;
 		}
@@ -4625,12 +4622,11 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
 	{
-		IntPtr functionPointer;
 		ModuleHandle moduleHandle = GetThisModuleHandle();
 		// The function pointer argument actually holds a metadata method token. It is resolved
 		// against this module to a callable entry point.
 		RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
-		functionPointer = methodHandle.GetFunctionPointer();
+		IntPtr functionPointer = methodHandle.GetFunctionPointer();
 		return (delegate*<void*>)functionPointer.ToPointer();
 	}
 
