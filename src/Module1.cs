@@ -2821,7 +2821,7 @@ internal partial class Module1
 	internal unsafe static ulong GetMaxSize(WideStringCharAllocator* self, _Nil tag)
 	{
 		// Equals ulong.MaxValue / 2 for 2-byte wide characters.
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal unsafe static char* AllocateWideChars(WideStringCharAllocator* self, ulong count)
@@ -2846,7 +2846,7 @@ internal partial class Module1
 
 	internal unsafe static ulong GetMaxSize(WideCharAllocator* allocator)
 	{
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal unsafe static char* AllocateWideChars(WideCharAllocator* self, ulong count)
@@ -2866,7 +2866,7 @@ internal partial class Module1
 
 	internal unsafe static ulong GetMaxSizeAlt(WideCharAllocator* self)
 	{
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal unsafe static NarrowString* PassStringPointer(NarrowString* ptr)
@@ -3510,8 +3510,8 @@ internal partial class Module1
 	{
 		Debug.WriteLine("[SNS] ValidationCert begin");
 		// Any policy error at all, including a name mismatch or an untrusted chain, rejects the
-		// certificate. Only the value 0 (None) passes.
-		if ((int)sslPolicyErrors == 0)
+		// certificate. Only None passes.
+		if (sslPolicyErrors == SslPolicyErrors.None)
 		{
 			return true;
 		}
@@ -3602,7 +3602,7 @@ internal partial class Module1
 	{
 		Trace.TraceInformation("[WS] Validating the server certificate.");
 		// Same rule as ValidateSslCertificate, but errors go to Trace as well as being returned.
-		if ((int)sslPolicyErrors == 0)
+		if (sslPolicyErrors == SslPolicyErrors.None)
 		{
 			return true;
 		}
